@@ -1,0 +1,85 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace WelreNex.Government.ComServer.HealthInsurance
+{
+    [Guid("4f2adb29-7f20-4874-92de-237dab0e2e71")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ProgId("DuelGovernment.HealthInsurancePortalZpService")]
+    public sealed class DuelHealthInsurancePortalZpService : IDuelHealthInsurancePortalZpService
+    {
+        /// <summary>
+        /// Never lets an exception cross the COM boundary. Any failure is turned into a response
+        /// carrying the error text, so callers must check the error fields rather than catch.
+        /// </summary>
+        public IDuelHealthInsurancePortalZpResponse Send(IDuelHealthInsurancePortalZpRequest request)
+        {
+            // Mapping, service construction, the send and mapping back all sit inside the try, so
+            // a failure at any step lands in the same error response.
+            try
+            {
+                var healthInsuranceRequest = request.ToPortalZpRequest();
+                var healthInsuranceService = new global::WelreNex.Gov.HealthInsurance.PortalZpService();
+                var healthInsuranceResponse = healthInsuranceService.Send(healthInsuranceRequest);
+
+                var response = healthInsuranceResponse.ToPortalZpResponse();
+
+                return response;
+            }
+            catch (Exception e)
+            {
+                // The long message holds the full exception text including the stack trace; the
+                // short one holds only the message.
+                var errorMessageLong = "Při odesílání dat na zdravotní pojišťovnu došlo k následující chybě: {0}";
+
+                // IsSupported stays false here, so an exception looks to the caller the same as an
+                // unsupported request.
+                var response = new DuelHealthInsurancePortalZpResponse()
+                {
+                    ErrorMessageLong = string.Format(errorMessageLong, e.ToString()),
+                    ErrorMessageShort = string.Format(e.Message)
+                };
+
+                return response;
+            }
+        }
+    }
+
+    [ComVisible(false)]
+    internal static class HealthInsuranceExtensions
+    {
+        public static global::WelreNex.Gov.HealthInsurance.PortalZpRequest ToPortalZpRequest(this IDuelHealthInsurancePortalZpRequest request)
+        {
+            var healthInsuranceRequest = new global::WelreNex.Gov.HealthInsurance.PortalZpRequest()
+            {
+                FileName = request.FileName,
+                FileEncodingCodepage = request.FileEncodingCodepage,
+                CertThumbprint = request.CertThumbprint,
+                InsuranceCode = request.InsuranceCode,
+                ServiceType = request.ServiceType,
+                IsTestEnvironment = request.IsTestEnvironment,
+                UseCustomPortalEncoding = request.UseCustomPortalEncoding,
+                CustomPortalEncoding = request.CustomPortalEncoding
+            };
+
+            return healthInsuranceRequest;
+        }
+
+        public static IDuelHealthInsurancePortalZpResponse ToPortalZpResponse(this global::WelreNex.Gov.HealthInsurance.PortalZpResponse response)
+        {
+            var comResponse = new DuelHealthInsurancePortalZpResponse()
+            {
+                IsSupported = response.IsSupported,
+                IdPodani = response.IdPodani,
+                Chyba = response.Chyba,
+                Vystup = response.Vystup,
+                XmlResponse = response.XmlResponse,
+                XmlRequest = response.XmlRequest,
+                ErrorMessageShort = response.ErrorMessageShort,
+                ErrorMessageLong = response.ErrorMessageLong
+            };
+
+            return comResponse;
+        }
+    }
+}
