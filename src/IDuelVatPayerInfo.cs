@@ -1,6 +1,4 @@
 using WelreNex.Government;
-using WelreNex.Government.Helpers;
-using WelreNex.Government.Interfaces;
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,0 +1,1 @@
+Console.WriteLine("The ISIR step writes the example.");

@@ -1,0 +1,52 @@
+using System.Security.Cryptography.Pkcs;
+using System.Security.Cryptography.X509Certificates;
+
+namespace WelreNex.Gov
+{
+    /// <summary>
+    /// PKCS#7 (CMS) signing with <see cref="SignedCms"/>, and encryption and decryption with
+    /// <see cref="EnvelopedCms"/>, as the services take them.
+    /// </summary>
+    public static class Pkcs7
+    {
+        /// <summary>
+        /// Podepíše obsah certifikátem; podpis obsahuje i podepsaná data.
+        /// </summary>
+        /// <param name="content">Podepisovaná data</param>
+        /// <param name="certificate">Certifikát s privátním klíčem</param>
+        /// <returns>Podepsaná zpráva PKCS#7 (DER)</returns>
+        public static byte[] Sign(byte[] content, X509Certificate2 certificate)
+        {
+            var cms = new SignedCms(new ContentInfo(content), false);
+            cms.ComputeSignature(new CmsSigner(SubjectIdentifierType.IssuerAndSerialNumber, certificate));
+            return cms.Encode();
+        }
+
+        /// <summary>
+        /// Zašifruje obsah pro příjemce daného certifikátu.
+        /// </summary>
+        /// <param name="content">Šifrovaná data</param>
+        /// <param name="recipient">Veřejný certifikát příjemce</param>
+        /// <returns>Zašifrovaná zpráva PKCS#7 (DER)</returns>
+        public static byte[] Encrypt(byte[] content, X509Certificate2 recipient)
+        {
+            var cms = new EnvelopedCms(new ContentInfo(content));
+            cms.Encrypt(new CmsRecipient(SubjectIdentifierType.IssuerAndSerialNumber, recipient));
+            return cms.Encode();
+        }
+
+        /// <summary>
+        /// Dešifruje zprávu privátním klíčem daného certifikátu.
+        /// </summary>
+        /// <param name="data">Zašifrovaná zpráva PKCS#7 (DER)</param>
+        /// <param name="certificate">Certifikát s privátním klíčem</param>
+        /// <returns>Dešifrovaná data</returns>
+        public static byte[] Decrypt(byte[] data, X509Certificate2 certificate)
+        {
+            var cms = new EnvelopedCms();
+            cms.Decode(data);
+            cms.Decrypt(new X509Certificate2Collection(certificate));
+            return cms.ContentInfo.Content;
+        }
+    }
+}

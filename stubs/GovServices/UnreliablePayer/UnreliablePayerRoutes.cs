@@ -1,0 +1,12 @@
+namespace WelreNex.Gov.StandIn
+{
+    /// <summary>
+    /// Routes of the stand-in for this service.
+    /// </summary>
+    internal static class UnreliablePayerRoutes
+    {
+        public static void Map(WebApplication app)
+        {
+        }
+    }
+}
