@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using WelreNex.Government.ComServer.Cssz.Interfaces;
 
 namespace WelreNex.Government.ComServer.Cssz
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using WelreNex.Government.ComServer.Cssz.Interfaces;
 
 namespace WelreNex.Government.ComServer.Cssz
 {
