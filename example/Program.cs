@@ -63,6 +63,7 @@ static void Print(string title, object value)
     Console.WriteLine(title + ":");
     foreach (var property in value.GetType().GetProperties().Where(p => p.PropertyType.IsPrimitive || p.PropertyType == typeof(string) || p.PropertyType == typeof(DateTime)))
     {
-        Console.WriteLine($"  {property.Name} = {property.GetValue(value)}");
+        var shown = property.GetValue(value) is DateTime date ? date.ToString("yyyy-MM-dd HH:mm:ss") : property.GetValue(value);
+        Console.WriteLine($"  {property.Name} = {shown}");
     }
 }
