@@ -73,7 +73,17 @@ namespace WelreNex.Gov.Isir
                 return response;
             }
 
-            ReadResponse(soap.Body, response);
+            try
+            {
+                ReadResponse(soap.Body, response);
+            }
+            catch (FormatException ex)
+            {
+                response.Data = new List<IsirFindResponseItem>();
+                SetError(response, null, "Odpověď rejstříku nemá očekávaný tvar: " + ex.Message);
+                return response;
+            }
+
             response.BestResult = response.Data
                 .OrderByDescending(item => Score(request, item))
                 .ThenBy(item => item.IsDalsiUcastnikRizeni)
@@ -142,7 +152,6 @@ namespace WelreNex.Gov.Isir
                 return;
             }
 
-            response.IsSuccess = true;
             response.Data = body.Elements("data").Select(ReadItem).ToList();
             response.IsRecordsCountSpecified = stav.Element("pocetVysledku") != null;
             response.RecordsCount = response.IsRecordsCountSpecified ? (int)stav.Element("pocetVysledku") : response.Data.Count;
@@ -152,6 +161,7 @@ namespace WelreNex.Gov.Isir
             response.SynchronizationDate = response.IsSynchronizationDateSpecified
                 ? DateTime.Parse((string)stav.Element("casSynchronizace"), CultureInfo.InvariantCulture)
                 : default;
+            response.IsSuccess = true;
         }
 
         private static IsirFindResponseItem ReadItem(XElement data)
