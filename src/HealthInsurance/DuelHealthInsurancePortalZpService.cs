@@ -18,11 +18,11 @@ namespace WelreNex.Government.ComServer.HealthInsurance
             // a failure at any step lands in the same error response.
             try
             {
-                var healthInsuranceRequest = request.ToPortalZpRequest();
+                var healthInsuranceRequest = HealthInsuranceExtensions.ToPortalZpRequest(request);
                 var healthInsuranceService = new global::WelreNex.Gov.HealthInsurance.PortalZpService();
                 var healthInsuranceResponse = healthInsuranceService.Send(healthInsuranceRequest);
 
-                var response = healthInsuranceResponse.ToPortalZpResponse();
+                var response = HealthInsuranceExtensions.ToPortalZpResponse(healthInsuranceResponse);
 
                 return response;
             }
