@@ -174,7 +174,7 @@ namespace WelreNex.Gov.Isds
                 return null;
             }
 
-            var status = soap.Body.Element(Ns + statusPrefix + "Status");
+            var status = soap.Body?.Element(Ns + statusPrefix + "Status");
             response.StatusCode = (string)status?.Element(Ns + statusPrefix + "StatusCode");
             response.StatusMessage = (string)status?.Element(Ns + statusPrefix + "StatusMessage");
             return response.StatusCode?.StartsWith("0") == true ? soap.Body : null;
