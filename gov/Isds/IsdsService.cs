@@ -17,7 +17,9 @@ namespace WelreNex.Gov.Isds
     /// of data boxes (<c>DS/df</c>); GetPasswordInfo as the login check (<c>DS/DsManage</c>).
     /// Production runs at <see cref="ProductionUrl"/>, the test system at <see cref="TestUrl"/>.
     /// The service's own status (dmStatus of the message services, dbStatus of the data box
-    /// services; "0000" = success) goes to StatusCode/StatusMessage, including a refused login;
+    /// services; "0000" = success) goes to StatusCode/StatusMessage, including a refused login
+    /// (an HTTP 401 answer that carries the operation's answer with its status; a 401 without a
+    /// SOAP body counts as a failure to reach the service);
     /// a service that cannot be reached, an answer that isn't SOAP, a SOAP fault or an attachment
     /// that cannot be read fill ErrorMessage/ErrorDescription. No call throws for these.
     /// </summary>
