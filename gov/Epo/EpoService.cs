@@ -131,7 +131,7 @@ namespace WelreNex.Gov.Epo
                 }
 
                 var errors = ReadErrors(answer.Element("Chyby"));
-                Fill(response, (string)answer.Element("Stav"), documentId != null, errors, (string)answer.Element("StavText"));
+                Fill(response, answer, documentId != null, errors);
             }
             catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is CryptographicException)
             {
@@ -176,7 +176,7 @@ namespace WelreNex.Gov.Epo
                 var filing = info.Number == null
                     ? null
                     : "Podání č. " + info.Number + " (" + info.DocumentType + ", " + info.AppSection + ") ze dne " + info.SubmitDate.ToString("d.M.yyyy H:mm");
-                Fill(response, info.State, false, errors, info.StateText, filing, office, info.Note);
+                Fill(response, answer, false, errors, filing, office, info.Note);
             }
             catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
             {
@@ -200,7 +200,7 @@ namespace WelreNex.Gov.Epo
                     State = (string)answer.Element("Stav"),
                     Errors = ReadErrors(answer.Element("Chyby"))
                 };
-                Fill(response, info.State, true, info.Errors, (string)answer.Element("StavText"));
+                Fill(response, answer, true, info.Errors);
             }
             catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
             {
@@ -236,13 +236,16 @@ namespace WelreNex.Gov.Epo
         }
 
         /// <summary>
-        /// Fills the state members from the portal's state code, its errors and the lines of text
-        /// that describe the state (empty ones are left out).
+        /// Fills the state members from the answer's state code, state text and time to ask again,
+        /// its errors and the lines of text that describe the filing (empty ones are left out).
         /// </summary>
-        private static void Fill(EpoServiceResponse response, string state, bool offline, EpoServiceErrorResponse errors, string stateText, params string[] details)
+        private static void Fill(EpoServiceResponse response, XElement answer, bool offline, EpoServiceErrorResponse errors, params string[] details)
         {
+            var state = (string)answer.Element("Stav");
+            var stateText = (string)answer.Element("StavText");
             response.State = state;
             response.StateDetailShort = stateText;
+            response.NextQuestionDate = (DateTime?)answer.Element("DalsiDotaz") ?? default;
             response.IsCanceled = state == "Zruseno";
             response.InternalState = errors.IsError ? EpoServiceInternalState.Rejected : state switch
             {

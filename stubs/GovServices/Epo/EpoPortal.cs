@@ -183,7 +183,7 @@ namespace WelreNex.Gov.StandIn
                 inProgress ? null : new object[]
                 {
                     new XElement("StavUfo", "Prevzato"),
-                    new XElement("StavUfoText", "Převzato: " + m_offices[filing.Office]),
+                    new XElement("StavUfoText", "Převzato finančním úřadem (" + m_offices[filing.Office] + ")"),
                     new XElement("DatumUfo", filing.ProcessedDate)
                 },
                 new XElement("Poznamka", "Soubor " + filing.FileName + ", podepsal " + filing.Signer),
