@@ -130,8 +130,7 @@ namespace WelreNex.Gov.Epo
                     };
                 }
 
-                var errors = ReadErrors(answer.Element("Chyby"));
-                Fill(response, answer, documentId != null, errors);
+                Fill(response, answer, documentId != null, ReadErrors(answer.Element("Chyby")));
             }
             catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is CryptographicException)
             {
@@ -146,10 +145,8 @@ namespace WelreNex.Gov.Epo
         /// </summary>
         public EpoServiceResponse State(EpoServiceStateRequest request)
         {
-            var response = new EpoServiceResponse();
-            try
+            return Query(new XElement("Cislo", request.Number ?? string.Empty), request.Password, false, answer =>
             {
-                var answer = Query(response, new XElement("Cislo", request.Number ?? string.Empty), request.Password);
                 var info = new EpoServiceStateInfoResponse
                 {
                     Number = (string)answer.Element("Cislo"),
@@ -169,21 +166,14 @@ namespace WelreNex.Gov.Epo
                     Note = (string)answer.Element("Poznamka")
                 };
 
-                var errors = ReadErrors(answer.Element("Chyby"));
-                var office = string.IsNullOrEmpty(info.StateFinancialOfficeText)
-                    ? null
-                    : "Finanční úřad " + info.FinancialOfficeNumber + ": " + info.StateFinancialOfficeText + " (" + info.DateFinancialOffice.ToString("d.M.yyyy H:mm") + ")";
                 var filing = info.Number == null
                     ? null
                     : "Podání č. " + info.Number + " (" + info.DocumentType + ", " + info.AppSection + ") ze dne " + info.SubmitDate.ToString("d.M.yyyy H:mm");
-                Fill(response, answer, false, errors, filing, office, info.Note);
-            }
-            catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
-            {
-                Failure(response, "Stav podání se nepodařilo zjistit.", e.Message);
-            }
-
-            return response;
+                var office = string.IsNullOrEmpty(info.StateFinancialOfficeText)
+                    ? null
+                    : "Finanční úřad " + info.FinancialOfficeNumber + ": " + info.StateFinancialOfficeText + " (" + info.DateFinancialOffice.ToString("d.M.yyyy H:mm") + ")";
+                return [filing, office, info.Note];
+            });
         }
 
         /// <summary>
@@ -191,16 +181,22 @@ namespace WelreNex.Gov.Epo
         /// </summary>
         public EpoServiceResponse OfflineState(EpoServiceOfflineStateRequest request)
         {
+            return Query(new XElement("IdDokumentu", request.DocumentId ?? string.Empty), request.Password, true, answer => []);
+        }
+
+        /// <summary>
+        /// Asks <c>epo_stav</c> for the state of the filing named by the key element and fills the
+        /// response, with the lines that <paramref name="details"/> reads from the answer.
+        /// </summary>
+        private EpoServiceResponse Query(XElement key, string password, bool offline, Func<XElement, string[]> details)
+        {
             var response = new EpoServiceResponse();
             try
             {
-                var answer = Query(response, new XElement("IdDokumentu", request.DocumentId ?? string.Empty), request.Password);
-                var info = new EpoServiceOfflineStateInfoResponse
-                {
-                    State = (string)answer.Element("Stav"),
-                    Errors = ReadErrors(answer.Element("Chyby"))
-                };
-                Fill(response, answer, true, info.Errors);
+                var query = new XElement("DotazStav", key, new XElement("Heslo", password ?? string.Empty));
+                var content = new StringContent(query.ToString(SaveOptions.DisableFormatting), Encoding.UTF8, "text/xml");
+                var answer = Exchange(response, "epo_stav", content);
+                Fill(response, answer, offline, ReadErrors(answer.Element("Chyby")), details(answer));
             }
             catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
             {
@@ -208,13 +204,6 @@ namespace WelreNex.Gov.Epo
             }
 
             return response;
-        }
-
-        private XElement Query(EpoServiceResponse response, XElement key, string password)
-        {
-            var query = new XElement("DotazStav", key, new XElement("Heslo", password ?? string.Empty));
-            var content = new StringContent(query.ToString(SaveOptions.DisableFormatting), Encoding.UTF8, "text/xml");
-            return Exchange(response, "epo_stav", content);
         }
 
         /// <summary>
