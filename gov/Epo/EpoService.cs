@@ -132,7 +132,7 @@ namespace WelreNex.Gov.Epo
 
                 Fill(response, answer, documentId != null, ReadErrors(answer.Element("Chyby")));
             }
-            catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is CryptographicException)
+            catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is CryptographicException || e is FormatException)
             {
                 Failure(response, "Podání se nepodařilo odeslat.", e.Message);
             }
@@ -198,7 +198,7 @@ namespace WelreNex.Gov.Epo
                 var answer = Exchange(response, "epo_stav", content);
                 Fill(response, answer, offline, ReadErrors(answer.Element("Chyby")), details(answer));
             }
-            catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
+            catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is FormatException)
             {
                 Failure(response, "Stav podání se nepodařilo zjistit.", e.Message);
             }

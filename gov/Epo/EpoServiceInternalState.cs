@@ -6,7 +6,7 @@ namespace WelreNex.Gov.Epo
     public enum EpoServiceInternalState
     {
         /// <summary>
-        /// Portál se nepodařilo zavolat, jeho odpověď nešla přečíst, nebo certifikát pro podpis
+        /// Portál se nepodařilo zavolat, jeho odpověď nešla přečíst (není XML, chybné datum), nebo certifikát pro podpis
         /// není v úložišti; nic nebylo podáno.
         /// </summary>
         Error,
