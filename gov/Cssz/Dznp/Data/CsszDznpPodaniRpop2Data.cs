@@ -1,0 +1,30 @@
+using System;
+
+namespace WelreNex.Gov.Cssz.Dznp.Data
+{
+    /// <summary>
+    /// Podání RPOP2.
+    /// </summary>
+    public class CsszDznpPodaniRpop2Data : CsszDznpPodaniDataBase
+    {
+        /// <summary>
+        /// Ošetřovaná osoba.
+        /// </summary>
+        public CsszDznpOsobaData OsetrovanaOsoba { get; set; }
+
+        /// <summary>
+        /// Začátek ošetřování.
+        /// </summary>
+        public DateTime DatumOd { get; set; }
+
+        /// <summary>
+        /// Konec ošetřování.
+        /// </summary>
+        public DateTime DatumDo { get; set; }
+
+        /// <summary>
+        /// Údaje o ošetřování.
+        /// </summary>
+        public CsszDznpUdajeOsetrovaniPeceData UdajeOsetrovaniPece { get; set; }
+    }
+}
