@@ -422,8 +422,7 @@ namespace WelreNex.Government.ComServer.Cssz
             if (data == null)
                 return comData;
 
-            // This mapping copies only the fields listed below. Shared filing fields such as
-            // CisloRozhodnuti are not filled here.
+            FillPodaniCommonData(data, comData);
             comData.OsetrovanaOsoba = MapToOsobaCom(data.OsetrovanaOsoba);
             // A single hospital stay, not a collection. A null stay maps to an empty object with
             // default dates.

@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
@@ -108,7 +109,12 @@ namespace WelreNex.Gov.StandIn
             {
                 var enveloped = new EnvelopedCms();
                 enveloped.Decode(Convert.FromBase64String(body));
-                enveloped.Decrypt(new X509Certificate2Collection(Certificate));
+                // Only the gateway's own key: the default lookup would also try the user's store.
+                var recipient = enveloped.RecipientInfos.Cast<RecipientInfo>().FirstOrDefault(r =>
+                    r.RecipientIdentifier.Value is X509IssuerSerial id && id.IssuerName == Certificate.Issuer
+                    && string.Equals(id.SerialNumber, Certificate.SerialNumber, StringComparison.OrdinalIgnoreCase))
+                    ?? throw new CryptographicException("Not encrypted for the gateway.");
+                enveloped.Decrypt(recipient, Certificate.GetRSAPrivateKey());
                 signedData = enveloped.ContentInfo.Content;
             }
             catch (Exception ex) when (ex is CryptographicException || ex is FormatException)
