@@ -43,10 +43,15 @@ namespace WelreNex.Gov.Cssz
     /// <c>dzmhOdpoved</c> (a <see cref="CsszDzmhOdpovedData"/>) for a monthly report; for the DZNP
     /// queries (<c>vratDznpDleCislaRozhodnuti</c>, <c>vratDznpZaObdobi</c>, <c>zrusVraceniZmen</c>,
     /// each with <c>variableSymbol</c> and <c>sifrovaciCertifikat</c>, the base64 certificate for
-    /// which ČSSZ encrypts the data) and the eNeschopenka query (<c>eNeschopenkaDotaz</c>) an
-    /// answer whose <c>sifrovanaData</c> holds, encrypted for that certificate, an <c>odpoved</c>
-    /// element in the form of the operation's data type. The DZNP request documents, the monthly
-    /// report's form and the data documents are this library's own, self-consistent form.
+    /// which ČSSZ encrypts the data) and the eNeschopenka query (<c>eNeschopenkaDotaz</c> with
+    /// <c>datumOd</c>, <c>datumDo</c>) an answer whose <c>sifrovanaData</c> holds, encrypted for that
+    /// certificate, an <c>odpoved</c> element in the form of the operation's data type (for
+    /// eNeschopenka: <c>variableSymbol</c> and one <c>eNeschopenka</c> per record, a
+    /// <see cref="CsszENeschopenkaData"/>). A notification saved from a data message is an
+    /// <c>eNeschopenkaNotifikace</c> with <c>typNotifikace</c>, <c>variableSymbol</c> and one
+    /// <c>eNeschopenka</c>. The classes are DZMH (monthly report, <c>mesicniHlaseni</c>), DZNP and
+    /// ENESCHOPENKA. The DZNP and eNeschopenka request documents, the monthly report's form and
+    /// the data documents are this library's own, self-consistent form.
     /// </para>
     /// </summary>
     public class CsszService
@@ -163,41 +168,27 @@ namespace WelreNex.Gov.Cssz
         public CsszServiceResponse SendSubmitWithEncryptionData(CsszServiceSubmitRequest submit, CsszDznpSubmitRequestBase request,
             CsszEncryptedDataOperation operation)
         {
-            var response = NewResponse();
-            var certificate = FindCertificate(request?.EncryptionCertificateThumbprint, "pro šifrování dat", response);
-            if (certificate == null)
-            {
-                return response;
-            }
-
-            XElement document;
             switch (operation)
             {
                 case CsszEncryptedDataOperation.DataBoxPickupByIdentifier when request is CsszDznpVratDleCislaRozhodnutiSubmitRequest byIdentifier:
-                    document = EncryptedDataRequest("vratDznpDleCislaRozhodnuti", request.VariableSymbol, certificate,
+                    return SubmitEncryptedDataRequest(submit, request, "vratDznpDleCislaRozhodnuti",
                         byIdentifier.Identifiers.Select(i => new XElement("identifikace",
                             new XElement("cisloRozhodnuti", i.CisloRozhodnuti),
                             new XElement("rodneCislo", i.RodneCislo),
                             new XElement("prijmeni", i.Prijmeni),
                             i.DatumNarozeni.HasValue ? new XElement("datumNarozeni", IsoDate(i.DatumNarozeni.Value)) : null,
                             new XElement("vracetZmeny", i.VracetZmeny))));
-                    break;
                 case CsszEncryptedDataOperation.DataBoxPickupByPeriod when request is CsszDznpVratZaObdobiSubmitRequest byPeriod:
-                    document = EncryptedDataRequest("vratDznpZaObdobi", request.VariableSymbol, certificate,
+                    return SubmitEncryptedDataRequest(submit, request, "vratDznpZaObdobi",
                         new XElement("obdobiZmen",
                             new XElement("datumOd", IsoDate(byPeriod.DatumOd)),
                             new XElement("datumDo", IsoDate(byPeriod.DatumDo))));
-                    break;
                 case CsszEncryptedDataOperation.DataBoxNotifyCancelPickup when request is CsszDznpZrusVraceniZmenSubmitRequest cancel:
-                    document = EncryptedDataRequest("zrusVraceniZmen", request.VariableSymbol, certificate,
+                    return SubmitEncryptedDataRequest(submit, request, "zrusVraceniZmen",
                         cancel.CislaRozhodnuti.Select(c => new XElement("cisloRozhodnuti", c)));
-                    break;
                 default:
-                    return Fail(response, "Dotaz neodpovídá operaci.", "Operace " + operation + " nepřijímá dotaz " + request.GetType().Name + ".");
+                    return Fail(NewResponse(), "Dotaz neodpovídá operaci.", "Operace " + operation + " nepřijímá dotaz " + request?.GetType().Name + ".");
             }
-
-            submit.XmlDocument = ToXmlText(document);
-            return SendSubmit(submit);
         }
 
         /// <summary>
@@ -211,68 +202,120 @@ namespace WelreNex.Gov.Cssz
         /// </returns>
         public CsszServiceEncryptedDataResponse SendPollForEncryption(CsszServicePollRequest poll, CsszEncryptedDataOperation operation)
         {
-            CsszServiceEncryptedDataResponse result = operation switch
+            switch (operation)
             {
-                CsszEncryptedDataOperation.DataBoxPickupByIdentifier => new CsszServiceVratDznpDleCislaRozhodnutiResponse(),
-                CsszEncryptedDataOperation.DataBoxPickupByPeriod => new CsszServiceVratDznpZaObdobiResponse(),
-                _ => new CsszServiceDznpZrusVraceniZmenResponse()
-            };
-
-            result.Response = Poll(poll, out var document, out var certificate);
-            result.XmlData = string.Empty;
-            Guard(result.Response, "Data odpovědi nelze přečíst.", () =>
-            {
-                var data = OpenEncryptedData(document, certificate);
-                if (data == null)
-                {
-                    return;
-                }
-
-                result.XmlData = data.ToString();
-                switch (result)
-                {
-                    case CsszServiceVratDznpDleCislaRozhodnutiResponse byIdentifier:
-                        CsszXmlReader.Fill(byIdentifier.Data, data);
-                        break;
-                    case CsszServiceVratDznpZaObdobiResponse byPeriod:
-                        CsszXmlReader.Fill(byPeriod.Data, data);
-                        break;
-                    case CsszServiceDznpZrusVraceniZmenResponse cancel:
-                        CsszXmlReader.Fill(cancel.Data, data);
-                        break;
-                }
-            });
-            return result;
+                case CsszEncryptedDataOperation.DataBoxPickupByIdentifier:
+                    var byIdentifier = new CsszServiceVratDznpDleCislaRozhodnutiResponse();
+                    return PollEncryptedData(poll, byIdentifier, data => CsszXmlReader.Fill(byIdentifier.Data, data));
+                case CsszEncryptedDataOperation.DataBoxPickupByPeriod:
+                    var byPeriod = new CsszServiceVratDznpZaObdobiResponse();
+                    return PollEncryptedData(poll, byPeriod, data => CsszXmlReader.Fill(byPeriod.Data, data));
+                default:
+                    var cancel = new CsszServiceDznpZrusVraceniZmenResponse();
+                    return PollEncryptedData(poll, cancel, data => CsszXmlReader.Fill(cancel.Data, data));
+            }
         }
 
         /// <summary>
-        /// Požádá bránu o eNeschopenky zaměstnanců za období.
+        /// Požádá bránu (obálkou, podpisem a šifrováním jako <see cref="SendSubmit"/>) o eNeschopenky
+        /// zaměstnanců zaměstnavatele (<c>VariableSymbol</c>) od <c>DateFrom</c> do <c>DateTo</c>; ČSSZ je
+        /// zašifruje pro certifikát <c>EncryptionCertificateThumbprint</c>.
         /// </summary>
         /// <param name="request">Dotaz</param>
         /// <returns>Odpověď brány</returns>
         public CsszServiceResponse SendENeschopenkaSubmit(CsszServiceENeschopenkaRequest request)
         {
-            throw new NotSupportedException();
+            return SubmitEncryptedDataRequest(request, request.VariableSymbol, request.EncryptionCertificateThumbprint, "eNeschopenkaDotaz",
+                new[] { new XElement("datumOd", IsoDate(request.DateFrom)), new XElement("datumDo", IsoDate(request.DateTo)) });
         }
 
         /// <summary>
-        /// Zeptá se na výsledek dotazu na eNeschopenky a přečte záznamy.
+        /// Zeptá se na výsledek dotazu na eNeschopenky; je-li hotov, dešifruje data a přečte jeden
+        /// záznam za každou eNeschopenku.
         /// </summary>
         /// <param name="request">Dotaz na výsledek</param>
-        /// <returns>Odpověď se záznamy</returns>
+        /// <returns>Odpověď se záznamy (prázdnými, dokud výsledek není)</returns>
         public CsszServiceENeschopenkaResponse SendENeschopenkaPoll(CsszServicePollRequest request)
         {
-            throw new NotSupportedException();
+            var result = new CsszServiceENeschopenkaResponse();
+            return PollEncryptedData(request, result,
+                data => result.Data.AddRange(data.Elements("eNeschopenka").Select(CsszXmlReader.Read<CsszENeschopenkaData>)));
         }
 
         /// <summary>
-        /// Přečte notifikaci o eNeschopence, která přišla datovou zprávou a byla uložena do souboru.
+        /// Přečte notifikaci o eNeschopence, která přišla datovou zprávou a byla uložena do souboru
+        /// (element <c>eNeschopenkaNotifikace</c> s <c>typNotifikace</c>, <c>variableSymbol</c> a záznamem
+        /// <c>eNeschopenka</c> ve tvaru dat odpovědi brány).
         /// </summary>
         /// <param name="xmlFileName">Soubor s notifikací</param>
-        /// <returns>Druh notifikace, variabilní symbol a záznam, nebo texty chyby</returns>
+        /// <returns>Druh notifikace, variabilní symbol a záznam, nebo krátký a úplný text chyby</returns>
         public CsszServiceENeschopenkaIsdsResponse NotificationFromIsds(string xmlFileName)
         {
-            throw new NotSupportedException();
+            var response = new CsszServiceENeschopenkaIsdsResponse();
+            try
+            {
+                CodePages.EnsureRegistered();
+                var root = XDocument.Load(xmlFileName).Root;
+                var record = root?.Element("eNeschopenka");
+                if (root?.Name.LocalName != "eNeschopenkaNotifikace" || record == null)
+                {
+                    response.ShortErrorMessage = "Soubor není notifikace o eNeschopence.";
+                    response.LongErrorMessage = "Soubor '" + xmlFileName + "' neobsahuje notifikaci o eNeschopence (element eNeschopenkaNotifikace se záznamem eNeschopenka), ale element '"
+                        + root?.Name.LocalName + "'.";
+                    return response;
+                }
+
+                response.NotificationType = (string)root.Element("typNotifikace");
+                response.VariableSymbol = (string)root.Element("variableSymbol");
+                response.Data = CsszXmlReader.Read<CsszENeschopenkaData>(record);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is XmlException || ex is FormatException
+                || ex is ArgumentException)
+            {
+                response.ShortErrorMessage = "Soubor s notifikací o eNeschopence nelze přečíst.";
+                response.LongErrorMessage = ex.Message;
+                response.Data = null;
+            }
+
+            return response;
+        }
+
+        private CsszServiceResponse SubmitEncryptedDataRequest(CsszServiceSubmitRequest submit, CsszDznpSubmitRequestBase request, string name, object content)
+        {
+            return SubmitEncryptedDataRequest(submit, request.VariableSymbol, request.EncryptionCertificateThumbprint, name, content);
+        }
+
+        private CsszServiceResponse SubmitEncryptedDataRequest(CsszServiceSubmitRequest submit, string variableSymbol, string thumbprint, string name, object content)
+        {
+            var response = NewResponse();
+            var certificate = FindCertificate(thumbprint, "pro šifrování dat", response);
+            if (certificate == null)
+            {
+                return response;
+            }
+
+            submit.XmlDocument = ToXmlText(new XElement(name,
+                new XElement("variableSymbol", variableSymbol),
+                new XElement("sifrovaciCertifikat", Convert.ToBase64String(certificate.Export(X509ContentType.Cert))),
+                content));
+            return SendSubmit(submit);
+        }
+
+        private T PollEncryptedData<T>(CsszServicePollRequest poll, T result, Action<XElement> read) where T : CsszServiceEncryptedDataResponse
+        {
+            result.Response = Poll(poll, out var document, out var certificate);
+            result.XmlData = string.Empty;
+            Guard(result.Response, "Data odpovědi nelze přečíst.", () =>
+            {
+                var encrypted = (string)document?.Root?.Element("sifrovanaData");
+                if (encrypted != null)
+                {
+                    var data = LoadXml(Pkcs7.Decrypt(Convert.FromBase64String(encrypted), certificate)).Root;
+                    result.XmlData = data.ToString();
+                    read(data);
+                }
+            });
+            return result;
         }
 
         private CsszServiceResponse Poll(CsszServicePollRequest request, out XDocument document, out X509Certificate2 certificate)
@@ -321,25 +364,6 @@ namespace WelreNex.Gov.Cssz
             document = answerDocument;
             certificate = decryptCertificate;
             return response;
-        }
-
-        private static XElement EncryptedDataRequest(string name, string variableSymbol, X509Certificate2 certificate, object content)
-        {
-            return new XElement(name,
-                new XElement("variableSymbol", variableSymbol),
-                new XElement("sifrovaciCertifikat", Convert.ToBase64String(certificate.Export(X509ContentType.Cert))),
-                content);
-        }
-
-        private static XElement OpenEncryptedData(XDocument document, X509Certificate2 certificate)
-        {
-            var encrypted = (string)document?.Root?.Element("sifrovanaData");
-            if (encrypted == null)
-            {
-                return null;
-            }
-
-            return LoadXml(Pkcs7.Decrypt(Convert.FromBase64String(encrypted), certificate)).Root;
         }
 
         private XDocument Exchange(XDocument envelope, Encoding encoding, CsszServiceResponse response)

@@ -25,6 +25,7 @@ namespace WelreNex.Gov.StandIn
 
         private readonly ConcurrentDictionary<string, Submission> m_submissions = new();
         private readonly CsszDznpData m_dznp = new();
+        private readonly CsszENeschopenky m_eNeschopenky = new();
 
         /// <summary>
         /// Makes the gateway's certificate and writes its public part.
@@ -156,6 +157,7 @@ namespace WelreNex.Gov.StandIn
             {
                 "DZMH" => new[] { "mesicniHlaseni" },
                 "DZNP" => CsszDznpData.Operations,
+                "ENESCHOPENKA" => new[] { "eNeschopenkaDotaz" },
                 _ => null
             };
             if (roots == null)
@@ -259,7 +261,9 @@ namespace WelreNex.Gov.StandIn
             }
 
             var result = new CsszResult();
-            var data = m_dznp.Answer(submission.Environment, submission.VariableSymbol, submission.Document, result);
+            var data = submission.ClassName == "DZNP"
+                ? m_dznp.Answer(submission.Environment, submission.VariableSymbol, submission.Document, result)
+                : m_eNeschopenky.Answer(submission.VariableSymbol, submission.Document, result);
             result.Answer = new XElement(submission.Document.Name.LocalName + "Odpoved",
                 new XElement("sifrovanaData", Convert.ToBase64String(Encrypt(Encoding.UTF8.GetBytes(data.ToString()), submission.DataCertificate))));
             return result;

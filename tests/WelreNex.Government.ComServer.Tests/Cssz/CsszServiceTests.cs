@@ -184,6 +184,63 @@ namespace WelreNex.Government.ComServer.Tests.Cssz
         }
 
         [Fact]
+        public void ENeschopenka_SubmitPoll_ReadsRecordsWithOutings()
+        {
+            var done = ENeschopenky(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+
+            Assert.Equal("accepted", done.Response.ProcessingResult.Type);
+            Assert.Equal(3, done.Data.Count);
+            var withOutings = done.Data.Get(0);
+            Assert.Equal(("N3000001", "Svoboda", "Liberec"), (withOutings.CisloRozhodnuti, withOutings.Prijmeni, withOutings.AdresaObec));
+            Assert.Equal(new DateTime(2026, 3, 13), withOutings.DatumNeschopenDo);
+            var outing = withOutings.Vychazka.Get(0);
+            Assert.True(outing.IsDatumVychazkaOdSpecified && outing.IsDatumVychazkaDoSpecified);
+            Assert.Equal(new DateTime(2026, 3, 5), outing.DatumVychazkaOd);
+            Assert.Equal(2, outing.IntervalVychazekCas.Count);
+            Assert.Equal(("15:00", "17:00"), (outing.IntervalVychazekCas.Get(1).CasOd, outing.IntervalVychazekCas.Get(1).CasDo));
+
+            var quarantine = done.Data.Get(1);
+            Assert.True(quarantine.IsKarantena);
+            Assert.False(quarantine.IsDatumNeschopenDoSpecified);
+            Assert.Equal(0, quarantine.Vychazka.Count);
+            Assert.True(done.Data.Get(2).IsPracovniUraz && done.Data.Get(2).IsUrazJinaOsoba);
+        }
+
+        [Fact]
+        public void ENeschopenka_EmptyRange_GivesNoRecords()
+        {
+            var done = ENeschopenky(new DateTime(2025, 1, 1), new DateTime(2025, 1, 31));
+
+            Assert.Equal("response", done.Response.State);
+            Assert.Equal(0, done.Data.Count);
+            Assert.Contains("<odpoved>", done.XmlData);
+        }
+
+        [Fact]
+        public void ENeschopenkaIsdsNotification_ReadsRecord()
+        {
+            var response = m_service.ENeschopenkaIsdsNotification(StandInData.PathOf("cssz-eneschopenka-notifikace.xml"));
+
+            Assert.Equal(("VZNIK", Employer, null), (response.NotificationType, response.VariableSymbol, response.ShortErrorMessage));
+            Assert.Equal("N3000002", response.Data.CisloRozhodnuti);
+            Assert.True(response.Data.IsKarantena);
+            Assert.Equal(new DateTime(2026, 3, 16, 8, 5, 0), response.Data.DatumVystaveniNotifikace);
+        }
+
+        [Fact]
+        public void ENeschopenkaIsdsNotification_FileThatIsNotOne_GivesErrorTexts()
+        {
+            var notNotification = m_service.ENeschopenkaIsdsNotification(StandInData.PathOf("cssz-dznp.xml"));
+            Assert.Equal("Soubor není notifikace o eNeschopence.", notNotification.ShortErrorMessage);
+            Assert.Contains("'dznp'", notNotification.LongErrorMessage);
+            Assert.Null(notNotification.Data);
+
+            var missing = m_service.ENeschopenkaIsdsNotification(m_gatewayCertificateFile);
+            Assert.Equal("Soubor s notifikací o eNeschopence nelze přečíst.", missing.ShortErrorMessage);
+            Assert.False(string.IsNullOrEmpty(missing.LongErrorMessage));
+        }
+
+        [Fact]
         public void Poll_UnknownCorrelationId_GivesGatewayError()
         {
             var response = m_service.Poll(PollRequest("0123456789ABCDEF0123456789ABCDEF"));
@@ -208,6 +265,16 @@ namespace WelreNex.Government.ComServer.Tests.Cssz
             var wrongRecipient = SubmitRequest(Report("utf-8"));
             wrongRecipient.CsszCertificateFileName = m_certificate.WritePublicFile();
             Assert.StartsWith("1020: ", m_service.Submit(wrongRecipient).Extra.Errors);
+        }
+
+        private IDuelCsszServiceENeschopenkaResponse ENeschopenky(DateTime from, DateTime to)
+        {
+            var request = Fill(new DuelCsszServiceENeschopenkaSubmitRequest());
+            request.DateFrom = from;
+            request.DateTo = to;
+            var submit = m_service.ENeschopenkaSubmit(request);
+            Assert.Equal("acknowledgement", submit.State);
+            return PollTwice(m_service.ENeschopenkaPoll, submit.CorrelationId);
         }
 
         private static string Report(string encoding, params (string BirthNumber, string Surname, string Assessment)[] employees)
