@@ -74,6 +74,17 @@ namespace WelreNex.Government.ComServer.Tests.Cssz
         }
 
         [Fact]
+        public void MonthlyReport_ReplacedBeforeItsResult_IsCanceled()
+        {
+            var first = m_service.Submit(SubmitRequest(Report("utf-8", ("8001011238", "Svoboda", "42000"))));
+            m_service.Submit(SubmitRequest(Report("utf-8", ("8001011238", "Svoboda", "43000"))));
+
+            var done = PollTwice(m_service.Poll, first.CorrelationId);
+            Assert.True(done.IsCanceled);
+            Assert.Equal(("cancelled", 3001), (done.ProcessingResult.Type, done.ProcessingResult.Error.Number));
+        }
+
+        [Fact]
         public void DznpDleCislaRozhodnuti_ReadsFilingsAndCases()
         {
             var request = Fill(new DuelCsszVratDznpDleCislaRozhodnutiSubmitRequest());
