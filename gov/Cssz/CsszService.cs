@@ -131,7 +131,7 @@ namespace WelreNex.Gov.Cssz
                 {
                     response.StateDetailShort = "Podání bylo přijato ke zpracování.";
                     response.StateDetailFull = "Brána přijala podání " + response.CorrelationId + "; na výsledek se zeptejte po "
-                        + response.NextQuestionDate.ToString("G", CultureInfo.GetCultureInfo("cs-CZ")) + ".";
+                        + response.NextQuestionDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + ".";
                 }
             });
             return response;
@@ -338,7 +338,7 @@ namespace WelreNex.Gov.Cssz
                     {
                         response.StateDetailShort = "Podání se zpracovává.";
                         response.StateDetailFull = "Výsledek zatím není k dispozici; zeptejte se znovu po "
-                            + response.NextQuestionDate.ToString("G", CultureInfo.GetCultureInfo("cs-CZ")) + ".";
+                            + response.NextQuestionDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + ".";
                     }
                     else if (response.State == "response")
                     {

@@ -1,5 +1,4 @@
 using System.Security.Cryptography.X509Certificates;
-using System.Text;
 using WelreNex.Gov.StandIn;
 using WelreNex.Government.ComServer.Cssz;
 using Xunit;
