@@ -41,8 +41,9 @@ namespace WelreNex.Gov.StandIn
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
 
             var app = builder.Build();
-            var urls = app.Urls.Count > 0 ? app.Urls : ["http://127.0.0.1:5080"];
-            if (urls.Any(u => !new Uri(u.Replace("*", "localhost").Replace("+", "localhost")).IsLoopback))
+            // app.Urls is filled only when the app starts; the --urls setting is known now.
+            var urls = (app.Configuration["urls"] ?? "http://127.0.0.1:5080").Split(';', StringSplitOptions.RemoveEmptyEntries);
+            if (urls.Any(u => !new Uri(u.Replace("*", "0.0.0.0").Replace("+", "0.0.0.0")).IsLoopback))
             {
                 throw new InvalidOperationException("The stand-in listens on loopback only.");
             }
