@@ -41,7 +41,7 @@ namespace WelreNex.Government.ComServer.Tests.HealthInsurance
             Assert.Null(response.Chyba);
             Assert.Null(response.ErrorMessageShort);
             Assert.StartsWith("205", response.IdPodani);
-            Assert.Contains("kódování: 1250", response.Vystup);
+            Assert.Contains("prostředí: testovací, kódování: 1250", response.Vystup);
             Assert.Contains("Věta 1: " + Record, response.Vystup);
             Assert.Contains("Podani", response.XmlRequest);
             Assert.Contains(response.IdPodani, response.XmlResponse);
