@@ -1,5 +1,9 @@
+using System;
+using System.Linq;
+using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
 
 namespace WelreNex.Gov
 {
@@ -45,7 +49,12 @@ namespace WelreNex.Gov
         {
             var cms = new EnvelopedCms();
             cms.Decode(data);
-            cms.Decrypt(new X509Certificate2Collection(certificate));
+            // Only this certificate's key: Decrypt(X509Certificate2Collection) would also try the user's store.
+            var recipient = cms.RecipientInfos.Cast<RecipientInfo>().FirstOrDefault(r =>
+                r.RecipientIdentifier.Value is X509IssuerSerial id && id.IssuerName == certificate.Issuer
+                && string.Equals(id.SerialNumber, certificate.SerialNumber, StringComparison.OrdinalIgnoreCase))
+                ?? throw new CryptographicException("Zpráva není zašifrována pro certifikát " + certificate.Subject + ".");
+            cms.Decrypt(recipient, certificate.GetRSAPrivateKey() ?? throw new CryptographicException("Certifikát " + certificate.Subject + " nemá privátní klíč."));
             return cms.ContentInfo.Content;
         }
     }

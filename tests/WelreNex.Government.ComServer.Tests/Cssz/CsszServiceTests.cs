@@ -275,6 +275,16 @@ namespace WelreNex.Government.ComServer.Tests.Cssz
             var wrongRecipient = SubmitRequest(Report("utf-8"));
             wrongRecipient.CsszCertificateFileName = m_certificate.WritePublicFile();
             Assert.StartsWith("1020: ", m_service.Submit(wrongRecipient).Extra.Errors);
+
+            // The answer is decrypted with the certificate the poll names, not any other in the store.
+            using var other = new TestCertificate("CN=WelreNex CSSZ Other");
+            var submit = m_service.Submit(SubmitRequest(Report("utf-8", ("8001011238", "Svoboda", "42000"))));
+            var otherPoll = PollRequest(submit.CorrelationId);
+            otherPoll.EncryptionCertThumbprint = other.Thumbprint;
+            m_service.Poll(otherPoll);
+            var undecrypted = m_service.Poll(otherPoll);
+            Assert.Equal("error", undecrypted.State);
+            Assert.Null(undecrypted.Extra.DzmhOdpovedData);
         }
 
         private IDuelCsszServiceENeschopenkaResponse ENeschopenky(DateTime from, DateTime to)
