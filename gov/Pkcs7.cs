@@ -50,9 +50,10 @@ namespace WelreNex.Gov
             var cms = new EnvelopedCms();
             cms.Decode(data);
             // Only this certificate's key: Decrypt(X509Certificate2Collection) would also try the user's store.
-            var recipient = cms.RecipientInfos.Cast<RecipientInfo>().FirstOrDefault(r =>
-                r.RecipientIdentifier.Value is X509IssuerSerial id && id.IssuerName == certificate.Issuer
-                && string.Equals(id.SerialNumber, certificate.SerialNumber, StringComparison.OrdinalIgnoreCase))
+            var keyIdentifier = certificate.Extensions.OfType<X509SubjectKeyIdentifierExtension>().FirstOrDefault()?.SubjectKeyIdentifier;
+            var recipient = cms.RecipientInfos.Cast<RecipientInfo>().FirstOrDefault(r => r.RecipientIdentifier.Value is X509IssuerSerial id
+                ? id.IssuerName == certificate.Issuer && string.Equals(id.SerialNumber, certificate.SerialNumber, StringComparison.OrdinalIgnoreCase)
+                : keyIdentifier != null && string.Equals(r.RecipientIdentifier.Value as string, keyIdentifier, StringComparison.OrdinalIgnoreCase))
                 ?? throw new CryptographicException("Zpráva není zašifrována pro certifikát " + certificate.Subject + ".");
             cms.Decrypt(recipient, certificate.GetRSAPrivateKey() ?? throw new CryptographicException("Certifikát " + certificate.Subject + " nemá privátní klíč."));
             return cms.ContentInfo.Content;
