@@ -207,7 +207,7 @@ namespace WelreNex.Gov.StandIn
             }
 
             m_submissions[environment + "|" + submission.CorrelationId] = submission;
-            return Acknowledgement(className, submission.CorrelationId);
+            return Acknowledgement(environment, className, submission.CorrelationId);
         }
 
         private IResult Poll(string environment, string correlationId)
@@ -222,7 +222,7 @@ namespace WelreNex.Gov.StandIn
                 submission.Polls++;
                 if (submission.Polls == 1)
                 {
-                    return Acknowledgement(submission.ClassName, correlationId);
+                    return Acknowledgement(environment, submission.ClassName, correlationId);
                 }
 
                 submission.Result ??= Process(submission);
@@ -269,10 +269,11 @@ namespace WelreNex.Gov.StandIn
             return result;
         }
 
-        private static IResult Acknowledgement(string className, string correlationId)
+        private static IResult Acknowledgement(string environment, string className, string correlationId)
         {
             return Reply(className, "acknowledgement", correlationId,
-                new XElement(Gt + "ResponseEndPoint", new XAttribute("PollInterval", PollIntervalSeconds), "https://podani.cssz.cz/gateway"),
+                new XElement(Gt + "ResponseEndPoint", new XAttribute("PollInterval", PollIntervalSeconds),
+                    environment == "test" ? "https://podaniasistent.cssz.cz/gateway" : "https://podani.cssz.cz/gateway"),
                 new XElement(Gt + "Body"));
         }
 
