@@ -32,6 +32,7 @@ namespace WelreNex.Government.ComServer.Tests.Isds
         [Fact]
         public void CreateMessage_SendsTheFilesAndTheTextBodyAsTheLastAttachment()
         {
+            var textFolders = Directory.GetDirectories(Path.GetTempPath(), "welrenex-isds-*");
             var id = Send();
 
             // The recipient downloads the message as ISDS hands it over (MessageDownload).
@@ -41,7 +42,7 @@ namespace WelreNex.Government.ComServer.Tests.Isds
                 Encoding.UTF8.GetString(Convert.FromBase64String((string)f.Element(Ns + "dmEncodedContent"))).TrimStart('\uFEFF')));
             Assert.Equal([("zadost.pdf", "application/pdf", "%PDF-1.4 žádost"), ("priloha.xml", "application/xml", "<a/>"),
                 ("Text zprávy.txt", "text/plain", "Dobrý den,\nposíláme žádost.")], files);
-            Assert.Empty(Directory.GetDirectories(Path.GetTempPath(), "welrenex-isds-*"));
+            Assert.Equal(textFolders, Directory.GetDirectories(Path.GetTempPath(), "welrenex-isds-*"));
         }
 
         [Fact]
