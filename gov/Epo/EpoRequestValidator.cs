@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Linq;
@@ -48,7 +47,7 @@ namespace WelreNex.Gov.Epo
                 result.Add(nameof(request.Email), "E-mail nemá tvar e-mailové adresy.");
             }
 
-            if (!string.IsNullOrEmpty(request.SignCertificateThumbprint) && FindCertificate(request.SignCertificateThumbprint) == null)
+            if (!string.IsNullOrEmpty(request.SignCertificateThumbprint) && CertificateStore.FindByThumbprint(request.SignCertificateThumbprint) == null)
             {
                 result.Add(nameof(request.SignCertificateThumbprint), "Certifikát s otiskem " + request.SignCertificateThumbprint + " není v osobním úložišti certifikátů.");
             }
@@ -76,21 +75,6 @@ namespace WelreNex.Gov.Epo
             AddWhenMissing(result, nameof(request.DocumentId), request.DocumentId, "Identifikace dokumentu není vyplněna.");
             AddWhenMissing(result, nameof(request.Password), request.Password, "Heslo k podání není vyplněno.");
             return result;
-        }
-
-        /// <summary>
-        /// Certifikát z osobního úložiště, nebo null když v něm není (nebo úložiště neexistuje).
-        /// </summary>
-        internal static System.Security.Cryptography.X509Certificates.X509Certificate2 FindCertificate(string thumbprint)
-        {
-            try
-            {
-                return CertificateStore.FindByThumbprint(thumbprint);
-            }
-            catch (CryptographicException)
-            {
-                return null;
-            }
         }
 
         private static void AddWhenMissing(Dictionary<string, string> result, string field, string value, string message)

@@ -74,7 +74,7 @@ namespace WelreNex.Gov.Epo
 
                 if (!string.IsNullOrWhiteSpace(request.SignCertificateThumbprint))
                 {
-                    using var certificate = EpoRequestValidator.FindCertificate(request.SignCertificateThumbprint);
+                    using var certificate = CertificateStore.FindByThumbprint(request.SignCertificateThumbprint);
                     if (certificate == null)
                     {
                         return Failure(response, "Certifikát pro podpis nebyl nalezen.",
