@@ -126,10 +126,7 @@ namespace WelreNex.Gov.StandIn
             byte[] content;
             try
             {
-                var signed = new SignedCms();
-                signed.Decode(signedData);
-                signed.CheckSignature(true);
-                content = signed.ContentInfo.Content;
+                content = SignedContent.Open(signedData).ContentInfo.Content;
             }
             catch (CryptographicException)
             {
@@ -234,11 +231,9 @@ namespace WelreNex.Gov.StandIn
             XElement body = null;
             if (result.Answer != null)
             {
-                var signed = new SignedCms(new ContentInfo(Encoding.UTF8.GetBytes(result.Answer.ToString())), false);
-                signed.ComputeSignature(new CmsSigner(SubjectIdentifierType.IssuerAndSerialNumber, Certificate));
                 body = new XElement(Msg + "Body", new XAttribute("encrypted", "yes"), new XAttribute("contentEncoding", "base64"),
                     new XAttribute("contentType", "application/pkcs7-mime"),
-                    Convert.ToBase64String(Encrypt(signed.Encode(), submission.ReplyCertificate)));
+                    Convert.ToBase64String(Encrypt(SignedContent.Sign(Encoding.UTF8.GetBytes(result.Answer.ToString()), Certificate), submission.ReplyCertificate)));
             }
 
             return Reply(submission.ClassName, "response", correlationId, null,

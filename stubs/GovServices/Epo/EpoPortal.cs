@@ -1,6 +1,5 @@
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
-using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using System.Xml.Linq;
@@ -39,9 +38,7 @@ namespace WelreNex.Gov.StandIn
             {
                 try
                 {
-                    var cms = new SignedCms();
-                    cms.Decode(body);
-                    cms.CheckSignature(true);
+                    var cms = SignedContent.Open(body);
                     xml = cms.ContentInfo.Content;
                     signer = cms.SignerInfos[0].Certificate?.GetNameInfo(X509NameType.SimpleName, false);
                 }

@@ -1,5 +1,4 @@
 using System.Globalization;
-using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Xml.Linq;
@@ -76,7 +75,7 @@ namespace WelreNex.Gov.StandIn
                     ("dx", "GetDeliveryInfo") => WithMessage(operation, m => m.Recipient == user.Box || m.Author.Box == user.Box,
                         m => [Delivery(m, "dmDelivery", null)]),
                     ("dx", "GetSignedDeliveryInfo") => WithMessage(operation, m => m.Recipient == user.Box || m.Author.Box == user.Box,
-                        m => [new XElement(Ns + "dmSignature", Convert.ToBase64String(Sign(Delivery(m, "dmDelivery", null))))]),
+                        m => [new XElement(Ns + "dmSignature", Convert.ToBase64String(SignedContent.Sign(Encoding.UTF8.GetBytes(Delivery(m, "dmDelivery", null).ToString(SaveOptions.DisableFormatting)), m_signer)))]),
                     ("dx", "GetMessageAuthor") => WithMessage(operation, m => m.Author.Box == user.Box,
                         m => [new XElement(Ns + "userType", m.Author.Type), new XElement(Ns + "authorName", m.Author.Name)]),
                     ("df", "ISDSSearch2") => Search(operation),
@@ -163,17 +162,6 @@ namespace WelreNex.Gov.StandIn
                 new XElement(Ns + "dmMessageStatus", message.Status),
                 new XElement(Ns + "dmEvents", message.Events.Select(e =>
                     new XElement(Ns + "dmEvent", new XElement(Ns + "dmEventTime", e.Time), new XElement(Ns + "dmEventDescr", e.Description)))));
-        }
-
-        /// <summary>
-        /// Signs the receipt as PKCS#7 with the certificate the stand-in made at start; the signer's
-        /// certificate travels in the signature.
-        /// </summary>
-        private byte[] Sign(XElement delivery)
-        {
-            var cms = new SignedCms(new ContentInfo(Encoding.UTF8.GetBytes(delivery.ToString(SaveOptions.DisableFormatting))), false);
-            cms.ComputeSignature(new CmsSigner(SubjectIdentifierType.IssuerAndSerialNumber, m_signer) { IncludeOption = X509IncludeOption.EndCertOnly });
-            return cms.Encode();
         }
 
         /// <summary>
