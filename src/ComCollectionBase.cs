@@ -6,6 +6,7 @@ namespace WelreNex.Government.ComServer
     /// Base list wrapper for COM collections. Items keep insertion order, and Add stores any value,
     /// including null, without checks.
     /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
     public abstract class ComCollectionBase<TInterface>
     {
         private readonly List<TInterface> m_items = new List<TInterface>();

@@ -6,6 +6,7 @@ namespace WelreNex.Government.ComServer.Cssz;
 /// <summary>
 /// Extension methods that turn gateway library objects into the COM-visible objects.
 /// </summary>
+[System.Runtime.InteropServices.ComVisible(false)]
 public static class DuelCsszMapper
 {
     /// <summary>

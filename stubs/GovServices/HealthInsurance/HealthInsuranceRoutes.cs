@@ -1,4 +1,3 @@
-using System.Collections.Concurrent;
 using System.Text;
 using System.Xml.Linq;
 
@@ -10,12 +9,11 @@ namespace WelreNex.Gov.StandIn
     /// data/healthinsurance-insurers.xml, verifies the filing's signature, decodes the content in
     /// the code page the request declares and answers a filing id and a protocol listing the
     /// records (lines) it read; a bad signature or content it can't read gets the portal's error
-    /// (<c>Chyba</c>). Filings are kept in memory.
+    /// (<c>Chyba</c>).
     /// </summary>
     internal static class HealthInsuranceRoutes
     {
         private static readonly XNamespace s_ns = "urn:cz:portalzp:podani";
-        private static readonly ConcurrentDictionary<string, string> s_filed = new ConcurrentDictionary<string, string>();
         private static readonly Lazy<XElement> s_insurers = new Lazy<XElement>(() => XElement.Load(StandInData.PathOf("healthinsurance-insurers.xml")));
         private static int s_sequence;
 
@@ -64,7 +62,6 @@ namespace WelreNex.Gov.StandIn
             else
             {
                 var id = code + DateTime.Now.ToString("yyyyMMdd") + Interlocked.Increment(ref s_sequence).ToString("D6");
-                s_filed[id] = text;
                 var protocol = new StringBuilder()
                     .AppendLine("Protokol o zpracování podání " + id)
                     .AppendLine("Pojišťovna: " + code + " " + (string)insurer.Attribute("nazev"))

@@ -1,4 +1,3 @@
-using System.Collections.Concurrent;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
@@ -12,11 +11,10 @@ namespace WelreNex.Gov.StandIn
     /// (wstest.mpsv.cz). It verifies the document's signature, that it is well-formed XML, that the
     /// request's IČO is valid and equals the employer's IČO in the document (the first attribute or
     /// element named "ico", any case); failures are answered as data errors with the texts of
-    /// data/mpsv-errors.xml. What passes is filed in memory under a new id, except by <c>Dummy</c>.
+    /// data/mpsv-errors.xml. What passes gets a new id, except by <c>Dummy</c>.
     /// </summary>
     internal static class MpsvRoutes
     {
-        private static readonly ConcurrentDictionary<string, XElement> s_filed = new ConcurrentDictionary<string, XElement>();
         private static readonly Lazy<XElement> s_errors = new Lazy<XElement>(() => XElement.Load(StandInData.PathOf("mpsv-errors.xml")));
         private static int s_sequence;
 
@@ -57,13 +55,11 @@ namespace WelreNex.Gov.StandIn
                 return StandInSoap.Fault("Client", "Chybí povinný prvek Ico nebo SignedDocument.");
             }
 
-            var errors = Check(ico, signed, out var document);
+            var errors = Check(ico, signed, out _);
             string id = null;
             if (errors.Count == 0 && operation.Name.LocalName != "Dummy")
             {
                 id = service.IdPrefix + "-" + environment + "-" + Interlocked.Increment(ref s_sequence).ToString("D6");
-                s_filed[id] = new XElement("Podani", new XAttribute("operace", operation.Name.LocalName),
-                    new XAttribute("ico", ico), new XAttribute("email", (string)operation.Element(ns + "Email") ?? ""), document.Root);
             }
 
             var answer = new XElement(ns + (operation.Name.LocalName + "Response"),
