@@ -55,7 +55,7 @@ namespace WelreNex.Gov.StandIn
                 return StandInSoap.Fault("Client", "Chybí povinný prvek Ico nebo SignedDocument.");
             }
 
-            var errors = Check(ico, signed, out _);
+            var errors = Check(ico, signed);
             string id = null;
             if (errors.Count == 0 && operation.Name.LocalName != "Dummy")
             {
@@ -81,10 +81,9 @@ namespace WelreNex.Gov.StandIn
         /// <summary>
         /// Runs the checks and returns the data errors found (code and text).
         /// </summary>
-        private static List<(string Code, string Text)> Check(string ico, string signed, out XDocument document)
+        private static List<(string Code, string Text)> Check(string ico, string signed)
         {
             var errors = new List<(string Code, string Text)>();
-            document = null;
             var content = SignedContent.Verify(signed);
             if (content == null)
             {
@@ -92,6 +91,7 @@ namespace WelreNex.Gov.StandIn
                 return errors;
             }
 
+            XDocument document;
             try
             {
                 document = XDocument.Parse(Encoding.UTF8.GetString(content));
