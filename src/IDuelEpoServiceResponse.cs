@@ -56,5 +56,14 @@ namespace WelreNex.Government.ComServer
 
         [DispId(12)]
         DateTime NextQuestionDate { get; set; }
+
+        /// <summary>
+        /// StateInfo is filled by State and OfflineStateInfo by OfflineState; the other stays empty.
+        /// </summary>
+        [DispId(13)]
+        IDuelEpoServiceStateInfoResponse StateInfo { get; set; }
+
+        [DispId(14)]
+        IDuelEpoServiceOfflineStateInfoResponse OfflineStateInfo { get; set; }
     }
 }

@@ -28,7 +28,8 @@ namespace WelreNex.Gov.Epo
     /// <c>test=a</c> (check only), the file name in <c>Content-Disposition</c>; in <c>Potvrzeni</c>
     /// the elements <c>Stav</c>, <c>StavText</c>, <c>Cislo</c>, <c>Heslo</c>, <c>Datum</c> (signed) or
     /// <c>IdDokumentu</c>, <c>Heslo</c> (unsigned); errors as <c>Chyby/Chyba</c> (text, attributes
-    /// <c>typ</c> K/F/PF/P/I/V, <c>veta</c>, <c>radek</c>, <c>pole</c>, <c>zasobnik</c>, <c>info</c>);
+    /// <c>typ</c> K/F/PF/P/I/V, <c>veta</c>, <c>radek</c>, <c>pole</c>, <c>zkratka</c>, <c>zasobnik</c>,
+    /// <c>info</c>);
     /// the state query posted to <c>epo_stav</c> as <c>DotazStav</c> (<c>Cislo</c> or
     /// <c>IdDokumentu</c>, <c>Heslo</c>), answered by <c>StavPodani</c> with the fields of
     /// <see cref="EpoServiceStateInfoResponse"/> (<c>Cislo</c>, <c>Sekce</c>, <c>Dokument</c>,
@@ -145,9 +146,10 @@ namespace WelreNex.Gov.Epo
         /// </summary>
         public EpoServiceResponse State(EpoServiceStateRequest request)
         {
-            return Query(new XElement("Cislo", request.Number ?? string.Empty), request.Password, false, answer =>
+            EpoServiceStateInfoResponse info = null;
+            var response = Query(new XElement("Cislo", request.Number ?? string.Empty), request.Password, false, answer =>
             {
-                var info = new EpoServiceStateInfoResponse
+                info = new EpoServiceStateInfoResponse
                 {
                     Number = (string)answer.Element("Cislo"),
                     AppSection = (string)answer.Element("Sekce"),
@@ -174,6 +176,8 @@ namespace WelreNex.Gov.Epo
                     : "Finanční úřad " + info.FinancialOfficeNumber + ": " + info.StateFinancialOfficeText + " (" + info.DateFinancialOffice.ToString("d.M.yyyy H:mm") + ")";
                 return [filing, office, info.Note];
             });
+            response.StateInfo = info;
+            return response;
         }
 
         /// <summary>
@@ -181,7 +185,14 @@ namespace WelreNex.Gov.Epo
         /// </summary>
         public EpoServiceResponse OfflineState(EpoServiceOfflineStateRequest request)
         {
-            return Query(new XElement("IdDokumentu", request.DocumentId ?? string.Empty), request.Password, true, answer => []);
+            EpoServiceOfflineStateInfoResponse info = null;
+            var response = Query(new XElement("IdDokumentu", request.DocumentId ?? string.Empty), request.Password, true, answer =>
+            {
+                info = new EpoServiceOfflineStateInfoResponse { State = (string)answer.Element("Stav"), Errors = ReadErrors(answer.Element("Chyby")) };
+                return [];
+            });
+            response.OfflineStateInfo = info;
+            return response;
         }
 
         /// <summary>
@@ -274,6 +285,7 @@ namespace WelreNex.Gov.Epo
                     Section = (string)element.Attribute("veta"),
                     Row = (string)element.Attribute("radek"),
                     Field = (string)element.Attribute("pole"),
+                    Shortcut = (string)element.Attribute("zkratka"),
                     Stack = (string)element.Attribute("zasobnik"),
                     AdditionalInfo = (string)element.Attribute("info")
                 };

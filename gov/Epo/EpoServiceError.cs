@@ -31,9 +31,14 @@ namespace WelreNex.Gov.Epo
         public string Row { get; set; }
 
         /// <summary>
-        /// Pole (zkratka údaje).
+        /// Pole (údaj) podání, kterého se chyba týká.
         /// </summary>
         public string Field { get; set; }
+
+        /// <summary>
+        /// Zkratka chyby, jak ji uvedl portál.
+        /// </summary>
+        public string Shortcut { get; set; }
 
         /// <summary>
         /// Doplňující informace.

@@ -66,5 +66,15 @@ namespace WelreNex.Gov.Epo
         /// Kdy se znovu zeptat na stav, dokud se podání zpracovává.
         /// </summary>
         public DateTime NextQuestionDate { get; set; }
+
+        /// <summary>
+        /// Stav podepsaného podání z dotazu na stav, jinak null.
+        /// </summary>
+        public EpoServiceStateInfoResponse StateInfo { get; set; }
+
+        /// <summary>
+        /// Stav podání bez podpisu z dotazu na stav, jinak null.
+        /// </summary>
+        public EpoServiceOfflineStateInfoResponse OfflineStateInfo { get; set; }
     }
 }

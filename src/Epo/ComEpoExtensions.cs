@@ -33,7 +33,7 @@ namespace WelreNex.Government.ComServer.Epo
                 Section = error.Section,
                 Row = error.Row,
                 Field = error.Field,
-                Shortcut = error.Field,
+                Shortcut = error.Shortcut,
                 AdditionalInfo = error.AdditionalInfo
             };
 

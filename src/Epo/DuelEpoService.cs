@@ -137,8 +137,8 @@ namespace WelreNex.Government.ComServer.Epo
         }
 
         /// <summary>
-        /// Shared by Submit, State and OfflineState. Acknowledge and OfflineAcknowledge are always
-        /// non-null objects, even when the library returned none.
+        /// Shared by Submit, State and OfflineState. Acknowledge, OfflineAcknowledge, StateInfo and
+        /// OfflineStateInfo are always non-null objects, even when the library returned none.
         /// </summary>
         private IDuelEpoServiceResponse MapToSubmitResponse(EpoServiceResponse serviceResponse)
         {
@@ -155,7 +155,9 @@ namespace WelreNex.Government.ComServer.Epo
                 IsCanceled = serviceResponse.IsCanceled,
                 CertThumbprint = serviceResponse.CertThumbprint,
                 CertName = serviceResponse.CertName,
-                NextQuestionDate = serviceResponse.NextQuestionDate
+                NextQuestionDate = serviceResponse.NextQuestionDate,
+                StateInfo = MapServiceStateInfoTpComResponse(serviceResponse.StateInfo),
+                OfflineStateInfo = MapServiceOfflineStateInfoToComResponse(serviceResponse.OfflineStateInfo)
             };
 
             return response;

@@ -35,5 +35,7 @@ namespace WelreNex.Government.ComServer.Epo
         public string CertThumbprint { get; set; }
         public string CertName { get; set; }
         public DateTime NextQuestionDate { get; set; }
+        public IDuelEpoServiceStateInfoResponse StateInfo { get; set; }
+        public IDuelEpoServiceOfflineStateInfoResponse OfflineStateInfo { get; set; }
     }
 }

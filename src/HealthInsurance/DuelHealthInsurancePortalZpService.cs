@@ -37,7 +37,7 @@ namespace WelreNex.Government.ComServer.HealthInsurance
                 var response = new DuelHealthInsurancePortalZpResponse()
                 {
                     ErrorMessageLong = string.Format(errorMessageLong, e.ToString()),
-                    ErrorMessageShort = string.Format(e.Message)
+                    ErrorMessageShort = e.Message
                 };
 
                 return response;

@@ -27,7 +27,9 @@ namespace WelreNex.Government.ComServer.HealthInsurance
                 CertThumbprint = request.CertThumbprint,
                 InsuranceCode = request.InsuranceCode,
                 ServiceType = request.ServiceType,
-                IsTestEnvironment = request.IsTestEnvironment
+                IsTestEnvironment = request.IsTestEnvironment,
+                UseCustomPortalEncoding = request.UseCustomPortalEncoding,
+                CustomPortalEncoding = request.CustomPortalEncoding
             };
             return converted;
         }

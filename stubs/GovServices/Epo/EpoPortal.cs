@@ -137,15 +137,15 @@ namespace WelreNex.Gov.StandIn
             var key = (string)query.Element(field);
             if (string.IsNullOrEmpty(key))
             {
-                return Rejected("StavPodani", Error("K", "Není uvedeno číslo podání ani identifikace dokumentu.", field: field));
+                return Rejected("StavPodani", Error("K", "Není uvedeno číslo podání ani identifikace dokumentu.", field: field, shortcut: "CHYBI_KLIC"));
             }
             if (!m_filings.TryGetValue(host + "|" + key, out var filing) || filing.IsSigned != isSigned)
             {
-                return Rejected("StavPodani", Error("K", "Podání " + key + " neexistuje.", field: field));
+                return Rejected("StavPodani", Error("K", "Podání " + key + " neexistuje.", field: field, shortcut: "NEZNAME_PODANI"));
             }
             if ((string)query.Element("Heslo") != filing.Password)
             {
-                return Rejected("StavPodani", Error("K", "Heslo k podání " + key + " není správné.", field: "Heslo"));
+                return Rejected("StavPodani", Error("K", "Heslo k podání " + key + " není správné.", field: "Heslo", shortcut: "SPATNE_HESLO"));
             }
 
             bool inProgress;
@@ -202,13 +202,14 @@ namespace WelreNex.Gov.StandIn
             return errors.Count > 0 ? new XElement("Chyby", errors) : null;
         }
 
-        private static XElement Error(string type, string text, string section = null, string row = null, string field = null, string stack = null, string info = null)
+        private static XElement Error(string type, string text, string section = null, string row = null, string field = null, string stack = null, string info = null, string shortcut = null)
         {
             return new XElement("Chyba",
                 new XAttribute("typ", type),
                 section == null ? null : new XAttribute("veta", section),
                 row == null ? null : new XAttribute("radek", row),
                 field == null ? null : new XAttribute("pole", field),
+                shortcut == null ? null : new XAttribute("zkratka", shortcut),
                 stack == null ? null : new XAttribute("zasobnik", stack),
                 info == null ? null : new XAttribute("info", info),
                 text);

@@ -45,6 +45,8 @@ namespace WelreNex.Government.ComServer.Tests.Epo
             Assert.Equal(("Processed", "Podání bylo zpracováno.", false), (second.InternalState, second.StateDetailShort, second.IsCanceled));
             Assert.Contains("Finanční úřad pro hlavní město Prahu", second.StateDetailFull);
             Assert.Contains("<Dokument>DPHDP3</Dokument>", second.XmlDocument);
+            Assert.Equal((submitted.Acknowledge.Number, "DPHDP3", "451", "Zpracovano", "Prevzato"),
+                (second.StateInfo.Number, second.StateInfo.DocumentType, second.StateInfo.FinancialOfficeNumber, second.StateInfo.State, second.StateInfo.StateFinancialOffice));
         }
 
         [Fact]
@@ -62,7 +64,9 @@ namespace WelreNex.Government.ComServer.Tests.Epo
                 IsTestEnvironment = true
             };
             Assert.Equal("InProgress", m_service.OfflineState(request).InternalState);
-            Assert.Equal("Processed", m_service.OfflineState(request).InternalState);
+            var processed = m_service.OfflineState(request);
+            Assert.Equal(("Processed", "Zpracovano"), (processed.InternalState, processed.OfflineStateInfo.State));
+            Assert.Equal(1, processed.OfflineStateInfo.Errors.InformationalErrors.Count);
         }
 
         [Fact]
@@ -122,6 +126,8 @@ namespace WelreNex.Government.ComServer.Tests.Epo
 
             Assert.Equal(("Rejected", "Odmitnuto"), (response.InternalState, response.State));
             Assert.Contains("není správné", response.StateDetailFull);
+            var error = response.OfflineStateInfo.Errors.CriticalErrors.Get(0);
+            Assert.Equal(("Heslo", "SPATNE_HESLO"), (error.Field, error.Shortcut));
         }
 
         [Fact]
