@@ -147,7 +147,7 @@ namespace WelreNex.Gov.Epo
         public EpoServiceResponse State(EpoServiceStateRequest request)
         {
             EpoServiceStateInfoResponse info = null;
-            var response = Query(new XElement("Cislo", request.Number ?? string.Empty), request.Password, false, answer =>
+            var response = Query(new XElement("Cislo", request.Number ?? string.Empty), request.Password, false, (answer, errors) =>
             {
                 info = new EpoServiceStateInfoResponse
                 {
@@ -186,9 +186,9 @@ namespace WelreNex.Gov.Epo
         public EpoServiceResponse OfflineState(EpoServiceOfflineStateRequest request)
         {
             EpoServiceOfflineStateInfoResponse info = null;
-            var response = Query(new XElement("IdDokumentu", request.DocumentId ?? string.Empty), request.Password, true, answer =>
+            var response = Query(new XElement("IdDokumentu", request.DocumentId ?? string.Empty), request.Password, true, (answer, errors) =>
             {
-                info = new EpoServiceOfflineStateInfoResponse { State = (string)answer.Element("Stav"), Errors = ReadErrors(answer.Element("Chyby")) };
+                info = new EpoServiceOfflineStateInfoResponse { State = (string)answer.Element("Stav"), Errors = errors };
                 return [];
             });
             response.OfflineStateInfo = info;
@@ -197,9 +197,9 @@ namespace WelreNex.Gov.Epo
 
         /// <summary>
         /// Asks <c>epo_stav</c> for the state of the filing named by the key element and fills the
-        /// response, with the lines that <paramref name="details"/> reads from the answer.
+        /// response, with the lines that <paramref name="details"/> reads from the answer and its errors.
         /// </summary>
-        private EpoServiceResponse Query(XElement key, string password, bool offline, Func<XElement, string[]> details)
+        private EpoServiceResponse Query(XElement key, string password, bool offline, Func<XElement, EpoServiceErrorResponse, string[]> details)
         {
             var response = new EpoServiceResponse();
             try
@@ -207,7 +207,8 @@ namespace WelreNex.Gov.Epo
                 var query = new XElement("DotazStav", key, new XElement("Heslo", password ?? string.Empty));
                 var content = new StringContent(query.ToString(SaveOptions.DisableFormatting), Encoding.UTF8, "text/xml");
                 var answer = Exchange(response, "epo_stav", content);
-                Fill(response, answer, offline, ReadErrors(answer.Element("Chyby")), details(answer));
+                var errors = ReadErrors(answer.Element("Chyby"));
+                Fill(response, answer, offline, errors, details(answer, errors));
             }
             catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is FormatException)
             {
