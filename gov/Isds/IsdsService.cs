@@ -197,7 +197,7 @@ namespace WelreNex.Gov.Isds
             response.RecipientId = Field("dbIDRecipient");
             response.RecipientType = Field("dmRecipientType");
             response.LegalTitleLaw = Field("dmLegalTitleLaw");
-            response.LegalTitlePart = Field("dmLegalTitlePar");
+            response.LegalTitlePar = Field("dmLegalTitlePar");
             response.SenderRefNumber = Field("dmSenderRefNumber");
             response.SenderIdent = Field("dmSenderIdent");
             response.RecipientRefNumber = Field("dmRecipientRefNumber");

@@ -81,7 +81,7 @@ namespace WelreNex.Gov.Isds
         /// <summary>
         /// Gets or sets the paragraph of the legal title (dmLegalTitlePar).
         /// </summary>
-        public string LegalTitlePart { get; set; }
+        public string LegalTitlePar { get; set; }
 
         /// <summary>
         /// Gets or sets the sender's reference number (dmSenderRefNumber).

@@ -26,7 +26,7 @@ namespace WelreNex.Gov.Isir
         /// <summary>
         /// Indikace, že <see cref="DateOfBirth"/> rejstřík uvedl.
         /// </summary>
-        public bool IsDateOfBirtSpecified { get; set; }
+        public bool IsDateOfBirthSpecified { get; set; }
 
         public string TitleBefore { get; set; }
 

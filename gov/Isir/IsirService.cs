@@ -179,7 +179,7 @@ namespace WelreNex.Gov.Isir
                 Rocnik = (int?)data.Element("rocnik") ?? 0,
                 OrganizationName = (string)data.Element("nazevOrganizace"),
                 DateOfBirth = dateOfBirth == null ? default : DateTime.Parse(dateOfBirth, CultureInfo.InvariantCulture),
-                IsDateOfBirtSpecified = dateOfBirth != null,
+                IsDateOfBirthSpecified = dateOfBirth != null,
                 TitleBefore = (string)data.Element("titulPred"),
                 TitleAfter = (string)data.Element("titulZa"),
                 FirstName = (string)data.Element("jmeno"),
@@ -230,7 +230,7 @@ namespace WelreNex.Gov.Isir
             score += request.IsBcVecSpecified && request.IsRocnikSpecified && request.BcVec == item.BcVec && request.Rocnik == item.Rocnik ? 8 : 0;
             score += Same(request.Name, item.SureName) || Same(request.Name, item.OrganizationName) ? 2 : 0;
             score += Same(request.FirstName, item.FirstName) ? 2 : 0;
-            score += request.IsDateOfBirthSpecified && item.IsDateOfBirtSpecified && request.DateOfBirth.Date == item.DateOfBirth.Date ? 2 : 0;
+            score += request.IsDateOfBirthSpecified && item.IsDateOfBirthSpecified && request.DateOfBirth.Date == item.DateOfBirth.Date ? 2 : 0;
             score += Same(request.City, item.City) ? 1 : 0;
             score += Same(request.Street, item.Street) ? 1 : 0;
             score += Same(request.StreetNumber, item.StreetNumber) ? 1 : 0;

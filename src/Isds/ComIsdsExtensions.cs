@@ -194,7 +194,7 @@ namespace WelreNex.Government.ComServer.Isds
                 RecipientId = response.RecipientId,
                 RecipientType = response.RecipientType,
                 LegalTitleLaw = response.LegalTitleLaw,
-                LegalTitlePar = response.LegalTitlePart,
+                LegalTitlePar = response.LegalTitlePar,
                 SenderRefNumber = response.SenderRefNumber,
                 SenderIdent = response.SenderIdent,
                 RecipientRefNumber = response.RecipientRefNumber,

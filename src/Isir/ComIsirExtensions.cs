@@ -113,7 +113,7 @@ namespace WelreNex.Government.ComServer.Isir
                 Rocnik = item.Rocnik,
                 OrganizationName = item.OrganizationName,
                 DateOfBirth = item.DateOfBirth,
-                IsDateOfBirthSpecified = item.IsDateOfBirtSpecified,
+                IsDateOfBirthSpecified = item.IsDateOfBirthSpecified,
                 TitleBefore = item.TitleBefore,
                 TitleAfter = item.TitleAfter,
                 FirstName = item.FirstName,
