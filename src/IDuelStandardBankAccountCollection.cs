@@ -1,4 +1,3 @@
-using WelreNex.Government;
 using System;
 using System.Runtime.InteropServices;
 
