@@ -14,7 +14,7 @@ namespace WelreNex.Government.ComServer
         [DispId(0)]
         int Count { get; }
         /// <summary>
-        /// Exposes the Item method for use in COM.
+        /// Exposes the Get method for use in COM.
         /// </summary>
         [DispId(1)]
         IDuelCsszDznpPodaniPhdzdData Get(int index);
