@@ -105,7 +105,7 @@ namespace WelreNex.Government.ComServer
 		string AdresaDodatek { get; }
 
         /// <summary>
-        /// Nested read-only collection of IDuelCsszVychazkaCollection entries.
+        /// Nested read-only collection of IDuelCsszVychazka entries.
         /// </summary>
         [DispId(29)]
 		IDuelCsszVychazkaCollection Vychazka { get; }
