@@ -44,42 +44,4 @@ namespace WelreNex.Government.ComServer.HealthInsurance
             }
         }
     }
-
-    [ComVisible(false)]
-    internal static class HealthInsuranceExtensions
-    {
-        public static global::WelreNex.Gov.HealthInsurance.PortalZpRequest ToPortalZpRequest(this IDuelHealthInsurancePortalZpRequest request)
-        {
-            var healthInsuranceRequest = new global::WelreNex.Gov.HealthInsurance.PortalZpRequest()
-            {
-                FileName = request.FileName,
-                FileEncodingCodepage = request.FileEncodingCodepage,
-                CertThumbprint = request.CertThumbprint,
-                InsuranceCode = request.InsuranceCode,
-                ServiceType = request.ServiceType,
-                IsTestEnvironment = request.IsTestEnvironment,
-                UseCustomPortalEncoding = request.UseCustomPortalEncoding,
-                CustomPortalEncoding = request.CustomPortalEncoding
-            };
-
-            return healthInsuranceRequest;
-        }
-
-        public static IDuelHealthInsurancePortalZpResponse ToPortalZpResponse(this global::WelreNex.Gov.HealthInsurance.PortalZpResponse response)
-        {
-            var comResponse = new DuelHealthInsurancePortalZpResponse()
-            {
-                IsSupported = response.IsSupported,
-                IdPodani = response.IdPodani,
-                Chyba = response.Chyba,
-                Vystup = response.Vystup,
-                XmlResponse = response.XmlResponse,
-                XmlRequest = response.XmlRequest,
-                ErrorMessageShort = response.ErrorMessageShort,
-                ErrorMessageLong = response.ErrorMessageLong
-            };
-
-            return comResponse;
-        }
-    }
 }

@@ -12,7 +12,7 @@ namespace WelreNex.Government.ComServer.HealthInsurance
     /// these helpers are for internal mapping.
     /// </summary>
     [ComVisible(false)]
-    internal static class HealthInsuranceExtenstions
+    internal static class HealthInsuranceExtensions
     {
         /// <summary>
         /// Copies every request field one to one; a null request throws NullReferenceException
