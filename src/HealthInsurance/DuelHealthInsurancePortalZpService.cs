@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using WelreNex.Gov.HealthInsurance;
 
 namespace WelreNex.Government.ComServer.HealthInsurance
 {
@@ -19,7 +20,7 @@ namespace WelreNex.Government.ComServer.HealthInsurance
             try
             {
                 var healthInsuranceRequest = HealthInsuranceExtensions.ToPortalZpRequest(request);
-                var healthInsuranceService = new global::WelreNex.Gov.HealthInsurance.PortalZpService();
+                var healthInsuranceService = new PortalZpService();
                 var healthInsuranceResponse = healthInsuranceService.Send(healthInsuranceRequest);
 
                 var response = HealthInsuranceExtensions.ToPortalZpResponse(healthInsuranceResponse);
