@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using global::WelreNex.Gov.Epo;
+using WelreNex.Gov.Epo;
 
 namespace WelreNex.Government.ComServer.Epo
 {

@@ -20,7 +20,7 @@ namespace WelreNex.Government.ComServer.Epo
         /// </summary>
         public IDuelEpoServiceResponse Submit(IDuelEpoServiceSubmitRequest request)
         {
-            var service = new global::WelreNex.Gov.Epo.EpoService(request.IsTestEnvironment);
+            var service = new EpoService(request.IsTestEnvironment);
             var submitRequest = MapToSubmitRequest(request);
             var result = service.Submit(submitRequest);
             var response = MapToSubmitResponse(result);
@@ -33,7 +33,7 @@ namespace WelreNex.Government.ComServer.Epo
         /// </summary>
         public IDuelEpoServiceResponse State(IDuelEpoServiceStateRequest request)
         {
-            var service = new global::WelreNex.Gov.Epo.EpoService(request.IsTestEnvironment);
+            var service = new EpoService(request.IsTestEnvironment);
             var stateRequest = MapToStateRequest(request);
             var result = service.State(stateRequest);
             var response = MapToSubmitResponse(result);
@@ -46,7 +46,7 @@ namespace WelreNex.Government.ComServer.Epo
         /// </summary>
         public IDuelEpoServiceResponse OfflineState(IDuelEpoServiceOfflineStateRequest request)
         {
-            var service = new global::WelreNex.Gov.Epo.EpoService(request.IsTestEnvironment);
+            var service = new EpoService(request.IsTestEnvironment);
             var offlineStateRequest = MapToOfflineStateRequest(request);
             var result = service.OfflineState(offlineStateRequest);
             var response = MapToSubmitResponse(result);
@@ -60,7 +60,7 @@ namespace WelreNex.Government.ComServer.Epo
         public IDuelValidateResponse ValidateSubmitRequest(IDuelEpoServiceSubmitRequest request)
         {
             var submitRequest = MapToSubmitRequest(request);
-            var validator = new global::WelreNex.Gov.Epo.EpoRequestValidator();
+            var validator = new EpoRequestValidator();
             var validatorResult = validator.ValidateSubmitRequest(submitRequest);
 
             var response = new DuelValidateResponse();
@@ -73,7 +73,7 @@ namespace WelreNex.Government.ComServer.Epo
         public IDuelValidateResponse ValidateStateRequest(IDuelEpoServiceStateRequest request)
         {
             var stateRequest = MapToStateRequest(request);
-            var validator = new global::WelreNex.Gov.Epo.EpoRequestValidator();
+            var validator = new EpoRequestValidator();
             var validatorResult = validator.ValidateStateRequest(stateRequest);
 
             var response = new DuelValidateResponse();
@@ -86,7 +86,7 @@ namespace WelreNex.Government.ComServer.Epo
         public IDuelValidateResponse ValidateOfflineStateRequest(IDuelEpoServiceOfflineStateRequest request)
         {
             var stateRequest = MapToOfflineStateRequest(request);
-            var validator = new global::WelreNex.Gov.Epo.EpoRequestValidator();
+            var validator = new EpoRequestValidator();
             var validatorResult = validator.ValidateOfflineStateRequest(stateRequest);
 
             var response = new DuelValidateResponse();
