@@ -151,12 +151,12 @@ namespace WelreNex.Government.ComServer.Epo
                 StateDetailFull = serviceResponse.StateDetailFull,
                 Pkcs7Data = serviceResponse.Pkcs7Data,
                 Acknowledge = MapServiceAcknowledgeToComResponse(serviceResponse.Acknowledge),
-                OfflineAcknowledge = MapServiceOfflineAcknowledgeToComResonse(serviceResponse.OfflineAcknowledge),
+                OfflineAcknowledge = MapServiceOfflineAcknowledgeToComResponse(serviceResponse.OfflineAcknowledge),
                 IsCanceled = serviceResponse.IsCanceled,
                 CertThumbprint = serviceResponse.CertThumbprint,
                 CertName = serviceResponse.CertName,
                 NextQuestionDate = serviceResponse.NextQuestionDate,
-                StateInfo = MapServiceStateInfoTpComResponse(serviceResponse.StateInfo),
+                StateInfo = MapServiceStateInfoToComResponse(serviceResponse.StateInfo),
                 OfflineStateInfo = MapServiceOfflineStateInfoToComResponse(serviceResponse.OfflineStateInfo)
             };
 
@@ -202,7 +202,7 @@ namespace WelreNex.Government.ComServer.Epo
             return response;
         }
 
-        private IDuelEpoServiceOfflineAcknowledgeResponse MapServiceOfflineAcknowledgeToComResonse(EpoServiceOfflineAcknowledgeResponse offlineAcknowledge)
+        private IDuelEpoServiceOfflineAcknowledgeResponse MapServiceOfflineAcknowledgeToComResponse(EpoServiceOfflineAcknowledgeResponse offlineAcknowledge)
         {
             // Same rule as the online acknowledge: null turns into an empty object with null
             // members.
@@ -218,7 +218,7 @@ namespace WelreNex.Government.ComServer.Epo
             return response;
         }
 
-        private IDuelEpoServiceStateInfoResponse MapServiceStateInfoTpComResponse(EpoServiceStateInfoResponse stateInfo)
+        private IDuelEpoServiceStateInfoResponse MapServiceStateInfoToComResponse(EpoServiceStateInfoResponse stateInfo)
         {
             if (stateInfo == null)
                 return new DuelEpoServiceStateInfoResponse();
