@@ -170,7 +170,7 @@ namespace WelreNex.Government.ComServer.Epo
             if (errors == null)
                 return new DuelEpoServiceErrorResponse();
 
-            var errorReponse = new DuelEpoServiceErrorResponse()
+            var errorResponse = new DuelEpoServiceErrorResponse()
             {
                 IsError = errors.IsError,
                 CriticalErrors = errors.CriticalErrors.ToComErrors(),
@@ -182,7 +182,7 @@ namespace WelreNex.Government.ComServer.Epo
                 OtherErrors = errors.OtherErrors.ToComErrors()
             };
 
-            return errorReponse;
+            return errorResponse;
         }
 
         private IDuelEpoServiceAcknowledgeResponse MapServiceAcknowledgeToComResponse(EpoServiceAcknowledgeResponse acknowledge)
