@@ -16,7 +16,7 @@ namespace WelreNex.Government.ComServer.Epo
         public string Password { get; set; }
 
         /// <summary>
-        /// Chooses the test or production service when DuelEpoService is constructed.
+        /// Chooses the test or production service when EpoService is constructed.
         /// </summary>
         public bool IsTestEnvironment { get; set; }
     }
