@@ -260,7 +260,7 @@ namespace WelreNex.Gov.Epo
             };
 
             var lines = new[] { stateText }.Concat(details)
-                .Concat(new[] { errors.CriticalErrors, errors.FatalErrors, errors.PermeableFatalErrors, errors.PermeableErrors, errors.Exceptions, errors.OtherErrors, errors.InformtionalErrors }
+                .Concat(new[] { errors.CriticalErrors, errors.FatalErrors, errors.PermeableFatalErrors, errors.PermeableErrors, errors.Exceptions, errors.OtherErrors, errors.InformationalErrors }
                     .SelectMany(list => list)
                     .Select(Describe));
             response.StateDetailFull = string.Join(Environment.NewLine, lines.Where(line => !string.IsNullOrEmpty(line)));
@@ -296,7 +296,7 @@ namespace WelreNex.Gov.Epo
                     "F" => result.FatalErrors,
                     "PF" => result.PermeableFatalErrors,
                     "P" => result.PermeableErrors,
-                    "I" => result.InformtionalErrors,
+                    "I" => result.InformationalErrors,
                     "V" => result.Exceptions,
                     _ => result.OtherErrors
                 };

@@ -30,7 +30,7 @@ namespace WelreNex.Gov.Epo
         /// <summary>
         /// Informativní zprávy (typ I).
         /// </summary>
-        public List<EpoServiceError> InformtionalErrors { get; set; } = new List<EpoServiceError>();
+        public List<EpoServiceError> InformationalErrors { get; set; } = new List<EpoServiceError>();
 
         /// <summary>
         /// Výjimky při zpracování (typ V).

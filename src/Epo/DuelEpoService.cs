@@ -176,7 +176,7 @@ namespace WelreNex.Government.ComServer.Epo
                 CriticalErrors = errors.CriticalErrors.ToComErrors(),
                 PermeableFatalErrors = errors.PermeableFatalErrors.ToComErrors(),
                 PermeableErrors = errors.PermeableErrors.ToComErrors(),
-                InformationalErrors = errors.InformtionalErrors.ToComErrors(),
+                InformationalErrors = errors.InformationalErrors.ToComErrors(),
                 Exceptions = errors.Exceptions.ToComErrors(),
                 FatalErrors = errors.FatalErrors.ToComErrors(),
                 OtherErrors = errors.OtherErrors.ToComErrors()
