@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpHospitalizaceData
     /// </summary>
     [Guid("200a3f20-1dce-443d-8684-9db077992e92")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

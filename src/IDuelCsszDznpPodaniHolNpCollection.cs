@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpPodaniHolNpData
     /// </summary>
     [Guid("6431d324-5013-4ee7-aa58-6295a2061736")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

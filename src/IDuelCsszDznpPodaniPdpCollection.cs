@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpPodaniPdpData
     /// </summary>
     [Guid("f93d8225-da25-4103-aa44-3d1d0ef5afaf")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

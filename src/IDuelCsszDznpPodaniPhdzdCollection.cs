@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpPodaniPhdzdData
     /// </summary>
     [Guid("f4769406-19e7-4600-93fe-59296d78f160")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

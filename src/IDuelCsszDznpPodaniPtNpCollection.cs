@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpPodaniPtNpData
     /// </summary>
     [Guid("0493592a-dc39-4f50-8802-5b07f32af90c")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpPodaniPuvzData
     /// </summary>
     [Guid("edc40a68-c867-49ef-b7b3-e6fdb13d5acf")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpPodaniRpdp1Data
     /// </summary>
     [Guid("494d8a7e-c742-4a14-b50e-c7f2ac48f4dc")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

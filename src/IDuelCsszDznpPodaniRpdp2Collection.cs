@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpPodaniRpdp2Data
     /// </summary>
     [Guid("12350719-66ff-460e-9306-b53deea67176")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    /// Kolekce pro NavrhOdpovedeItem
+    /// Kolekce pro IDuelCsszDznpPodaniRpop1Data
     /// </summary>
     [Guid("47a6cb2e-34f4-4af0-931a-eeb649ef0b10")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -17,7 +17,7 @@ namespace WelreNex.Government.ComServer
         /// Exposes the Get method for use in COM.
         /// </summary>
         [DispId(2)]
-        IDuelCsszDznpPodaniRpop1Data Get(int intex);
+        IDuelCsszDznpPodaniRpop1Data Get(int index);
         /// <summary>
         /// Exposes the Add method for use in COM.
         /// </summary>
