@@ -146,7 +146,7 @@ namespace WelreNex.Government.ComServer.Cssz
             var sendCsszService = new CsszService(request.IsTestEnvironment);
             var sendCsszRequest = MapToSubmitRequest(request);
 
-            var encryptRequest = MapToDznpZrusVraceiZmenRequest(request);
+            var encryptRequest = MapToDznpZrusVraceniZmenRequest(request);
 
             var serviceResponse = sendCsszService.SendSubmitWithEncryptionData(sendCsszRequest, encryptRequest, CsszEncryptedDataOperation.DataBoxNotifyCancelPickup);
             var response = DuelCsszMapper.MapToCom(serviceResponse);
@@ -543,7 +543,7 @@ namespace WelreNex.Government.ComServer.Cssz
         /// The decision numbers are copied one by one in index order, with no filtering of
         /// duplicates or empty values.
         /// </summary>
-        private CsszDznpZrusVraceniZmenSubmitRequest MapToDznpZrusVraceiZmenRequest(IDuelCsszDznpZrusVraceniZmenSubmitRequest comRequest)
+        private CsszDznpZrusVraceniZmenSubmitRequest MapToDznpZrusVraceniZmenRequest(IDuelCsszDznpZrusVraceniZmenSubmitRequest comRequest)
         {
             var result = new CsszDznpZrusVraceniZmenSubmitRequest()
                          {
