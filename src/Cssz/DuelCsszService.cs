@@ -506,19 +506,19 @@ namespace WelreNex.Government.ComServer.Cssz
 
             for (int i = 0; i < comRequest.CislaRozhodnuti.Count; i++)
             {
-                var cssz = comRequest.CislaRozhodnuti.Get(i);
+                var comIdentifier = comRequest.CislaRozhodnuti.Get(i);
                 var identifier = new CsszDznpDleCislaRozhodnutiRequest
                                  {
-                                     CisloRozhodnuti = cssz.CisloRozhodnuti,
-                                     RodneCislo = cssz.RodneCislo,
-                                     Prijmeni = cssz.Prijmeni,
-                                     VracetZmeny = cssz.VracetZmeny
+                                     CisloRozhodnuti = comIdentifier.CisloRozhodnuti,
+                                     RodneCislo = comIdentifier.RodneCislo,
+                                     Prijmeni = comIdentifier.Prijmeni,
+                                     VracetZmeny = comIdentifier.VracetZmeny
                                  };
                 // The birth date is copied only when the caller marked it specified; otherwise the
                 // identifier keeps its default value.
-                if (cssz.IsDatumNarozeniSpecified)
+                if (comIdentifier.IsDatumNarozeniSpecified)
                 {
-                    identifier.DatumNarozeni = cssz.DatumNarozeni;
+                    identifier.DatumNarozeni = comIdentifier.DatumNarozeni;
                 }
                 result.Identifiers.Add(identifier);
             }
