@@ -257,7 +257,7 @@ public class DuelCsszDznpStavZpracovani : IDuelCsszDznpStavZpracovani
 #pragma warning restore CS8618 // Non-nullable field must contain a value
 #endregion
 
-#region rpdp_1
+#region rpdp
 /// <summary>
 /// Care-case data with an optional end date and an optional duration-to-date, each with an
 /// Is...Specified flag.
