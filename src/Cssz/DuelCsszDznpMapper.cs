@@ -461,14 +461,14 @@ namespace WelreNex.Government.ComServer.Cssz
 
             foreach (WelreNex.Gov.Cssz.Dznp.Data.CsszDznpPodaniRpdp2Data item in items)
             {
-                coll.Add(MapToPodaniRpdp2Data(item));
+                coll.Add(MapToPodaniRpdp2DataCom(item));
             }
 
             return coll;
         }
 
         //-------------------------------------------------------------------------------
-        private static IDuelCsszDznpPodaniRpdp2Data MapToPodaniRpdp2Data(
+        private static IDuelCsszDznpPodaniRpdp2Data MapToPodaniRpdp2DataCom(
             WelreNex.Gov.Cssz.Dznp.Data.CsszDznpPodaniRpdp2Data data)
         {
             DuelCsszDznpPodaniRpdp2Data comData = new DuelCsszDznpPodaniRpdp2Data();
@@ -702,8 +702,8 @@ namespace WelreNex.Government.ComServer.Cssz
         private static void FillPodaniCommonData(
             WelreNex.Gov.Cssz.Dznp.Data.CsszDznpPodaniDataBase data, IDuelCsszDznpPodaniBase com)
         {
-            // The caller must pass a non-null data object. Both mapper callers check this before
-            // calling.
+            // The caller must pass a non-null data object. Every mapper that calls it checks this
+            // first.
             com.CisloRozhodnuti = data.CisloRozhodnuti;
             com.OpravnePodani = data.OpravnePodani;
             com.DatumVystaveni = data.DatumVystaveni;
