@@ -58,7 +58,7 @@ namespace WelreNex.Government.ComServer
         /// Žádost o záznam v evidenci hlášení vrácení změn dřívějších dočasných nebo definitivních rozhodnutí o pracovní neschopnosti
         /// </summary>
         [DispId(8)]
-		IDuelCsszServiceResponse VratDznpZaObdobiSubmit(IDuelCsszVratDznpZaObdotiSubmitRequest request);
+		IDuelCsszServiceResponse VratDznpZaObdobiSubmit(IDuelCsszVratDznpZaObdobiSubmitRequest request);
 
         /// <summary>
         /// Poll counterpart of VratDznpZaObdobiSubmit.

@@ -116,7 +116,7 @@ namespace WelreNex.Government.ComServer.Cssz
             return response;
         }
 
-        public IDuelCsszServiceResponse VratDznpZaObdobiSubmit(IDuelCsszVratDznpZaObdotiSubmitRequest request)
+        public IDuelCsszServiceResponse VratDznpZaObdobiSubmit(IDuelCsszVratDznpZaObdobiSubmitRequest request)
         {
             var sendCsszService = new CsszService(request.IsTestEnvironment);
             var sendCsszRequest = MapToSubmitRequest(request);
@@ -457,7 +457,7 @@ namespace WelreNex.Government.ComServer.Cssz
             return result;
         }
 
-        private CsszServiceSubmitRequest MapToSubmitRequest(IDuelCsszVratDznpZaObdotiSubmitRequest comRequest)
+        private CsszServiceSubmitRequest MapToSubmitRequest(IDuelCsszVratDznpZaObdobiSubmitRequest comRequest)
         {
             var result = new CsszServiceSubmitRequest
                          {
@@ -526,7 +526,7 @@ namespace WelreNex.Government.ComServer.Cssz
             return result;
         }
 
-        private CsszDznpVratZaObdobiSubmitRequest MapToDznpZaObdobiRequest(IDuelCsszVratDznpZaObdotiSubmitRequest comRequest)
+        private CsszDznpVratZaObdobiSubmitRequest MapToDznpZaObdobiRequest(IDuelCsszVratDznpZaObdobiSubmitRequest comRequest)
         {
             var result = new CsszDznpVratZaObdobiSubmitRequest()
                          {

@@ -8,7 +8,7 @@ namespace WelreNex.Government.ComServer.Cssz
     [Guid("bf28ae31-4f36-4110-ae7e-ee054de0c336")]
     [ClassInterface(ClassInterfaceType.None)]
     [ProgId("DuelGovernment.CsszDznpVratDznpZaObdobiSubmitRequest")]
-    public sealed class DuelCsszVratDznpZaObdobiSubmitRequest : IDuelCsszVratDznpZaObdotiSubmitRequest
+    public sealed class DuelCsszVratDznpZaObdobiSubmitRequest : IDuelCsszVratDznpZaObdobiSubmitRequest
     {
         public string ClassName {
             get;

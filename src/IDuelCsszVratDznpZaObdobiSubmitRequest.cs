@@ -4,11 +4,11 @@ using System.Runtime.InteropServices;
 namespace WelreNex.Government.ComServer
 {
     /// <summary>
-    ///     <para>This interface defines public properties of class <c>VratDznpZaObdotiSubmitRequest</c>.</para>
+    ///     <para>This interface defines public properties of class <c>VratDznpZaObdobiSubmitRequest</c>.</para>
     /// </summary>
     [Guid("5C678D9C-AFAD-4DF7-BA55-231B16946449")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IDuelCsszVratDznpZaObdotiSubmitRequest
+    public interface IDuelCsszVratDznpZaObdobiSubmitRequest
     {
         /// <summary>
         /// Same numbering gap from 6 to 9 as the decision-number request; keep 7 and 8 unassigned.
